@@ -8,7 +8,6 @@ using System.Threading;
 using AvRunner;
 using AvSrvEngine.Util;
 using AvUpdate;
-using Setup = AvSrvEngine.Util.Setup;
 using System.IO;
 using System.Diagnostics;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -1154,7 +1153,7 @@ namespace AvSrvEngine
 				OnAvStateChanged();
 
 				var prevOptions = Engine.ScanOptions;
-				if (typeOfScan == ScanTypes.QuickScan)
+				if (typeOfScan == ScanTypes.Quick)
 				{
 					Engine.ScanOptions = (ScanOptions)16951;
 				}
@@ -1162,8 +1161,8 @@ namespace AvSrvEngine
 				Engine.Instance.MaxFileSize = Settings.SmartScan ? (ulong) (5*Math.Pow(2, 20)) : (ulong) (25*Math.Pow(2, 20));
 
 				// Clear the queues
-				FilesToScanQueue.Clear();
-				ScanDataQueue.Clear();
+				while (FilesToScanQueue.TryDequeue(out _)) { }
+				while (ScanDataQueue.TryDequeue(out _)) { }
 
 				IsScanInProgress = true;
 				IsThreadQueueFinished = false;
@@ -1195,9 +1194,9 @@ namespace AvSrvEngine
 					}
 					else
 					{
-						enumerator.Enumerate(folder, OnFileFound, OnError);
+						enumerator.Enumerate(folder, OnFileFound, OnError, null);
 
-						if(typeOfScan == ScanTypes.QuickScan)
+						if(typeOfScan == ScanTypes.Quick)
 						{   // If we are running Quick scan let us skip that directory on the next enumeration
 							enumerator.FoldersToSkip.Add(folder);
 						}
@@ -1820,6 +1819,9 @@ namespace AvSrvEngine
 				case "restart_host":
 					Host.Close();
 					Connect();
+					break;
+				case "reload_engine":
+					ReloadEngine();
 					break;
 			}
 		}

@@ -11,7 +11,6 @@ using System.IO;
 using System.Linq;
 using AvRunner;
 using AvSrvEngine.Util;
-using AvServiceEng;
 using CreateIni;
 using Setup;
 
@@ -70,9 +69,9 @@ namespace AvSrvEngine
             else
             {
                 // When the configured directory does not exist, an av_temp folder is used at the
-                // root of the system drive. If creating it fails, the engine's temp directory is
-                // left unchanged.
-                string tempDir = Path.Combine(Directory.GetDirectoryRoot(Environment.SystemDirectory), "av_temp");
+                // root of the system drive (in the temp folder under Mono, which has no system
+                // directory). If creating it fails, the engine's temp directory is left unchanged.
+                string tempDir = Path.Combine(Environment.SystemDirectory == "" ? Path.GetTempPath() : Directory.GetDirectoryRoot(Environment.SystemDirectory), "av_temp");
 
                 try
                 {
@@ -285,8 +284,8 @@ namespace AvSrvEngine
 
             // cleaning up
             foreach (var aFile in Directory.GetFiles(dbFolder))
-                if (!char.IsDigit(Path.GetFileName(aFile)[0]))
-                    // to be safe, avoid deleting files with a number in he first place!
+                if (!char.IsDigit(Path.GetFileName(aFile)[0]) && !aFile.EndsWith(".patch"))
+                    // to be safe, avoid deleting files with a number in he first place! Patches stay for ApplyPatches.
                     File.Delete(aFile);
 
             // unxor
@@ -324,7 +323,7 @@ namespace AvSrvEngine
                     }
                     catch (Exception ex)
                     {
-                        Log.Write(string.Format("Skipping extraction of {0} due to error: {1}", 
+                        AvServiceEng.Log.Write(string.Format("Skipping extraction of {0} due to error: {1}", 
                             df.OriginalFileName, ex.Message), false);
                     }
                     // The temporary zip is removed whether extraction succeeded or not, so the
@@ -348,7 +347,7 @@ namespace AvSrvEngine
         }
 
         /// <summary>
-        /// Merges patches into definition files, must be applied before PrepareDefinitionsForLoad
+        /// Merges patches into definition files, must be applied after PrepareDefinitionsForLoad, which decodes their targets
         /// </summary>
         public static void ApplyPatches(string dbFolder)
         {
@@ -373,7 +372,7 @@ namespace AvSrvEngine
                 previousPatch = fileName;
 
                 if (!File.Exists(realTarget)) continue;
-                Log.Write("Applying patch...", false);
+                AvServiceEng.Log.Write("Applying patch...", false);
                 Diff.Patch(realTarget, fileName);
             }
             // The last group never meets a change of target inside the loop, so it is queued here.
@@ -392,7 +391,7 @@ namespace AvSrvEngine
                     if (!patched1)
                     {
                         patched1 = true;
-                        Log.Write("Repacking ransomware...", false);
+                        AvServiceEng.Log.Write("Repacking ransomware...", false);
                         DefinitionFile.RepackToZip(dbFolder, actualTarget + patch, "ransomware.zip");
                     }
                 }
@@ -401,7 +400,7 @@ namespace AvSrvEngine
                     if (!patched2)
                     {
                         patched2 = true;
-                        Log.Write("Repacking daily...", false);
+                        AvServiceEng.Log.Write("Repacking daily...", false);
                         DefinitionFile.RepackToZip(dbFolder, actualTarget + patch, "daily.zip");
                     }
                 }
@@ -409,12 +408,12 @@ namespace AvSrvEngine
                 {
                     if(File.Exists(Path.Combine(dbFolder, realTarget)))
                     {
-                        Log.Write("Repacking...", false);
+                        AvServiceEng.Log.Write("Repacking...", false);
                         DefinitionFile.Repack(dbFolder, realTarget, actualTarget + patch);
                     }
                     else
                     {
-                        Log.Write("Target file does not exist", false);
+                        AvServiceEng.Log.Write("Target file does not exist", false);
                     }
                 }
             }
@@ -514,7 +513,7 @@ namespace AvSrvEngine
             var backupDirs = Directory.GetDirectories(Installation.DatabasePath);
             if (backupDirs.Length > 0)
             {
-                Log.Write("Trying to restore backup...", false);
+                AvServiceEng.Log.Write("Trying to restore backup...", false);
                 var backupFolder = backupDirs[0];
                 foreach (var file in Directory.GetFiles(Installation.DatabasePath, "*.adb"))
                 {

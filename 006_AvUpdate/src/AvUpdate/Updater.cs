@@ -32,7 +32,7 @@ namespace AvUpdate
 
         public Updater()
         {
-            Util.Logger.Open(Setup.Installation.AppData + @"\updater.log", true);
+            AvSrvEngine.Util.Logger.Open(Setup.Installation.AppData + @"\updater.log", true);
             var confMgr = new Setup.ConfigManager();
             Initialize(confMgr.DbLocation, Setup.LabelSetup.DatebaseUpdateCheck);
         }
@@ -120,10 +120,10 @@ namespace AvUpdate
 
         public void UpdateDatabaseAsync(bool force)
         {
-            Util.Logger.Write("Updating database async: running task...");
+            AvSrvEngine.Util.Logger.Write("Updating database async: running task...");
             _isRunning = true;
             System.Threading.Tasks.Task.Factory.StartNew(() => UpdateFromOurServer(force));
-            Util.Logger.Write("Task started");
+            AvSrvEngine.Util.Logger.Write("Task started");
         }
 
         void webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
@@ -144,10 +144,10 @@ namespace AvUpdate
             {   
                 file.PercentDownload = e.ProgressPercentage;
                 OnProgress(filename, e.ProgressPercentage);
-                Util.Logger.Write(string.Format("Downloading \"{0}\": {1}% completed", filename, e.ProgressPercentage));
+                AvSrvEngine.Util.Logger.Write(string.Format("Downloading \"{0}\": {1}% completed", filename, e.ProgressPercentage));
                 if (e.ProgressPercentage == 100)
                 {
-                    Util.Logger.Write("Finished.");
+                    AvSrvEngine.Util.Logger.Write("Finished.");
                 }
             }
         }
@@ -165,7 +165,7 @@ namespace AvUpdate
             var result = e.Cancelled ? AvSrvEngine.UpdateResult.Canceled : (e.Error != null ? AvSrvEngine.UpdateResult.Error : AvSrvEngine.UpdateResult.Success);
             file.UpdateResult = result;
             _updateDoneEvent.Set();
-            Util.Logger.Write("Download completed with result: " + result);
+            AvSrvEngine.Util.Logger.Write("Download completed with result: " + result);
         }
 
         public bool IsCancelled
@@ -233,12 +233,12 @@ namespace AvUpdate
                 }
                 catch (WebException wex)
                 {
-                    Util.Logger.Write("CONNECTION FAILURE: " + wex);
+                    AvSrvEngine.Util.Logger.Write("CONNECTION FAILURE: " + wex);
                     file.ShouldUpdate = false;
                 }
                 catch (Exception ex)
                 {
-                    Util.Logger.Write("ERROR: " + ex);
+                    AvSrvEngine.Util.Logger.Write("ERROR: " + ex);
                     file.ShouldUpdate = false;
                 }
             }
