@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel;
+
+namespace AV.History
+{
+    /// <summary>
+    /// The files of the Internet Explorer cache (Temporary Internet Files).
+    /// </summary>
+    public class IeCache : ScannerBase
+    {
+        public IeCache(BackgroundWorker worker) : base(worker)
+        {
+        }
+
+        protected override void Find()
+        {
+            FindFiles(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache));
+        }
+    }
+}

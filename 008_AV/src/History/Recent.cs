@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel;
+
+namespace AV.History
+{
+    /// <summary>
+    /// The shortcuts to recently opened files (the Recent Items folder).
+    /// </summary>
+    public class Recent : ScannerBase
+    {
+        public Recent(BackgroundWorker worker) : base(worker)
+        {
+        }
+
+        protected override void Find()
+        {
+            FindFiles(Environment.GetFolderPath(Environment.SpecialFolder.Recent));
+        }
+    }
+}
