@@ -127,7 +127,9 @@ namespace AvSrvEngine
 		Quick = 0,
 		Deep = 1,
 		Custom = 2,
-		SingleFile = 3
+		SingleFile = 3,
+		// History reports kept but not listed (ManageHistory hides them).
+		Archived = 4
 	}
 
 	public enum RunTypes

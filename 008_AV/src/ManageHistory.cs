@@ -424,11 +424,11 @@ namespace AV
         {
             switch (runType)
             {
-                case RunTypes.System:
+                case RunTypes.ActiveProtection:
                     return Strings.Active_protection;
-                case RunTypes.OnDemand:
+                case RunTypes.Manual:
                     return Strings.SettingsSO_lbManualScans;
-                case RunTypes.Scheduled:
+                case RunTypes.Scheduler:
                     return Strings.popSettings_InitializeComponent_Scheduled_scans;
             }
             throw new ArgumentException("Unreckognized runtype argument: " + runType, runType.ToString());

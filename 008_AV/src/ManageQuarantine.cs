@@ -422,7 +422,7 @@ namespace AV
 
                     if (popQuarantined.MoveToAllowed)
                     {
-                        var excludedItem = new ExcludedItem(quarantinedItem.OriginalPath, AlwaysAllowedType.FilePath);
+                        var excludedItem = new ExcludedItem(quarantinedItem.OriginalPath, AlwaysAllowedType.Path);
                         // Contains keeps the same path from being added twice when it is already
                         // allowed or checked more than once.
                         if (!allowedListSettings.Items.Contains(excludedItem))

@@ -552,9 +552,9 @@ namespace AV
         {
             switch(scanType.ScanToPerform)
             {
-                case ScanTypes.ScanQuick: return Translation.Strings.Quick_scan;
-                case ScanTypes.ScanDeep: return Translation.Strings.Deep_scan;
-                case ScanTypes.ScanCustom: return Translation.Strings.Custom_scan;
+                case ScanTypes.Quick: return Translation.Strings.Quick_scan;
+                case ScanTypes.Deep: return Translation.Strings.Deep_scan;
+                case ScanTypes.Custom: return Translation.Strings.Custom_scan;
                 // A scan type outside the three known values throws. Because UpdateGui calls this
                 // for every task, one such task stops the whole list from being rebuilt.
                 default: throw new ArgumentOutOfRangeException(scanType.ScanToPerform.ToString());

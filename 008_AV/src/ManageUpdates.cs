@@ -133,7 +133,7 @@ namespace AV
             }
             // Checking for newer definitions is disabled while the engine reports an updater
             // error. This is re-evaluated on every refresh.
-            btnCheckForNewer.Enabled = Global.Proxy.AvState != AvSrvEngine.AvState.UPDATERERROR;
+            btnCheckForNewer.Enabled = Global.Proxy.AvState != AvSrvEngine.AvState.UpdateError;
         }
 
         /// <summary>

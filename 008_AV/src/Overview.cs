@@ -8,7 +8,6 @@ using AV.Translation;
 using AvSrvEngine;
 using ComponentFactory.Krypton.Toolkit;
 using Helper;
-using Updater;
 
 namespace AV
 {
@@ -142,7 +141,7 @@ namespace AV
         BaseFrm.ShowTrialExpired();
         return;
       }
-      if (Global.Proxy.AvState == AvState.ScanInProgress)
+      if (Global.Proxy.AvState == AvState.ScanStarted)
       {
         return;
       }
@@ -277,7 +276,7 @@ namespace AV
         lbNeedUpdate.Text = Strings.UNABLE_TO_CHECK;
         lbNeedUpdate.StateCommon.TextColor = Skin.GlobalTextColor;
       }
-      else if (Global.UpdateResult == UpdateResult.UpdateRequired)
+      else if (Global.UpdateResult == UpdateResult.UpdateAvailable)
       {
         btnUpdate.Image = Resources.btnUpdate_attention;
         btnUpdate.ImageNormal = Resources.btnUpdate_attention;
@@ -304,7 +303,7 @@ namespace AV
         BaseFrm.ShowTrialExpired();
         return;
       }
-      if (Global.Proxy.AvState == AvState.ScanInProgress)
+      if (Global.Proxy.AvState == AvState.ScanStarted)
       {
         return;
       }
@@ -402,7 +401,7 @@ namespace AV
         BaseFrm.ShowTrialExpired();
         return;
       }
-      if (Global.Proxy.AvState == AvState.ScanInProgress)
+      if (Global.Proxy.AvState == AvState.ScanStarted)
       {
         return;
       }

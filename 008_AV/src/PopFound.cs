@@ -138,12 +138,12 @@ namespace AV
 
         void OnIgnoreClick(object sender, EventArgs e)
         {
-            PerformAction(CleanAction.IgnoreTransient);
+            PerformAction(CleanAction.None);
         }
 
         void OnQuarantineClick(object sender, EventArgs e)
         {
-            PerformAction(CleanAction.Quarantive);
+            PerformAction(CleanAction.Quarantine);
         }
 
         void OnDeleteClick(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace AV
 
             Task.Factory.StartNew(new Action(() =>
             {
-                if (action != CleanAction.IgnoreTransient && (int)action != -1)
+                if (action != CleanAction.None && (int)action != -1)
                 {
                     // This polls at most 19 times, 10 ms apart (about 190 ms). The popup then
                     // closes whether or not the file is gone.

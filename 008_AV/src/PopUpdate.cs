@@ -109,7 +109,7 @@ namespace AV
                 bnCancel.Text = Strings.Close;
                 lbThreatsPercent.Visible = false;
 
-                Helper.Global.UpdateResult = (args.IsError ? UpdateResult.Error : UpdateResult.UpToDate);
+                Helper.Global.UpdateResult = (args.IsError ? UpdateResult.Error : UpdateResult.NothingToUpdate);
             }
             else if (args.IsUpdated)
             {
@@ -126,7 +126,7 @@ namespace AV
 
                 lbThreatsPercent.Visible = false;
 
-                Helper.Global.UpdateResult = UpdateResult.Updated;
+                Helper.Global.UpdateResult = UpdateResult.Success;
             }
 
             Helper.Logger.AppendLine(string.Format("UPDATE FINISHED WITH RESULT: {0}", Helper.Global.UpdateResult), "OnThreatsUpdateFinished");

@@ -101,7 +101,7 @@ namespace AV
             // main form closes.
             using (var mutex = new Mutex(false, LabelSetup.LabelNameNoSpace))
             {
-                if (!mutex.WaitOne(0, false))
+                if (!mutex.WaitOne(0, false) || !LockInstanceFile(existsLockFile ? 5000 : 0))
                 {
                     Logger.AppendLine(@"APPLICATION IS ALREADY RUNNING");
                     if(args!=null && args.Contains("scheduler"))
@@ -227,16 +227,16 @@ namespace AV
                 try
                 {
                     Updater u = new Updater();
-                    Global.UpdateResult = u.IsUpdateAvailable() ? UpdateResult.Available : UpdateResult.NotAvailable;
+                    Global.UpdateResult = u.IsUpdateAvailable() ? UpdateResult.UpdateAvailable : UpdateResult.NothingToUpdate;
                     Logger.AppendLine($"Local version: {u.LocalDefinitionVersion}");
                     Logger.AppendLine($"Online version: {u.OnlineDefinitionVersion}");
 
                 }
                 catch
                 {
-                    // Any failure during the update check is recorded as UpdateFailed instead of
+                    // Any failure during the update check is recorded as Error instead of
                     // stopping start-up.
-                    Global.UpdateResult = UpdateResult.UpdateFailed;
+                    Global.UpdateResult = UpdateResult.Error;
                 }
 
 
@@ -341,13 +341,40 @@ namespace AV
             }
         }
 
+        private static FileStream InstanceFile;
+
+        /// <summary>
+        /// Locks AppData\instance for as long as this copy runs, waiting up to waitMs for a copy
+        /// that is ending. Named mutexes are per process under Mono, so there the lock is what
+        /// tells a second copy that one runs; on Windows the mutex already does.
+        /// </summary>
+        private static bool LockInstanceFile(int waitMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(waitMs);
+            while (true)
+            {
+                try
+                {
+                    InstanceFile = new FileStream(Path.Combine(Helper.Helper.AppData, "instance"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    InstanceFile.Lock(0, 1);
+                    return true;
+                }
+                catch (IOException)
+                {
+                    if (InstanceFile != null) InstanceFile.Dispose();
+                    if (DateTime.Now >= end) return false;
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
         private static void RegisterInStartup(bool isChecked)
         {
             try
             {
                 // Writes the per-user Run entry with the path quoted, so paths containing spaces
                 // still start. Passing false removes the entry, and a missing value is ignored.
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
                 if (isChecked)
                 {
                     registryKey.SetValue(LabelSetup.LabelNameNoSpace, string.Format("\"{0}\" {1}", System.Windows.Forms.Application.ExecutablePath, "/minimize"));

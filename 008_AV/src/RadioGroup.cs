@@ -26,7 +26,7 @@ namespace AV
             }
         }
 
-        public void AddRange(KryptonCheckBox[] cbs)
+        public void AddRange(params KryptonCheckBox[] cbs)
         {
             Items.AddRange(cbs);
             foreach (KryptonCheckBox cb in cbs)

@@ -94,7 +94,7 @@ namespace AV
         private void lbScanOptions_Click(object sender, EventArgs e)
         {
             // Scan options are not opened while the service is not responding or not installed.
-            if (Helper.Global.Proxy.AvState == AvState.NotRespondingOrNotInstalled)
+            if (Helper.Global.Proxy.AvState == AvState.Unknown)
             {
                 return;
             }
@@ -146,19 +146,19 @@ namespace AV
             switch (scanType)
             {
                 case "quick":
-                    scanTypeStruct = new ScanType(ScanTypes.quick);
+                    scanTypeStruct = new ScanType(ScanTypes.Quick);
                     break;
                 case "deep":
-                    scanTypeStruct = new ScanType(ScanTypes.deep);
+                    scanTypeStruct = new ScanType(ScanTypes.Deep);
                     break;
                 case "custom":
-                    scanTypeStruct = new ScanType(ScanTypes.custom);
+                    scanTypeStruct = new ScanType(ScanTypes.Custom);
                     break;
             }
 
             if (scanTypeStruct != null)
             {
-                BaseFrm.PgScanInProgress.StartScan(scanTypeStruct, RunTypes.manual);
+                BaseFrm.PgScanInProgress.StartScan(scanTypeStruct, RunTypes.Manual);
             }
 
             BaseFrm.ShowPage(Page.ScanInProgress);

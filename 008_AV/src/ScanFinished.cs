@@ -339,7 +339,7 @@ namespace AV
         }
 
         /// <summary>
-        /// Ignore and any unlisted value, including AsRecommended, all show the "None" text.
+        /// None and any unlisted value, including Recommended, all show the "None" text.
         /// </summary>
         public static string GetCleanResultStr(CleanAction result)
         {
@@ -354,7 +354,7 @@ namespace AV
                 case CleanAction.Delete:
                     return Strings.TxtDeleted;
 
-                case CleanAction.Ignore:
+                case CleanAction.None:
                     return Strings.popScanReport_InitializeComponent_None;
 
                 default:
@@ -417,7 +417,7 @@ namespace AV
             {
                 var data = (FileStatusData)item.Tag;
 
-                // "Recommended" stores AsRecommended but shows each row's own recommendation text.
+                // "Recommended" stores Recommended but shows each row's own recommendation text.
                 // Any other choice stores and shows the menu text. Only checked rows change.
                 if (cActionDrop.Text == Strings.ScanFinished_InitializeComponent_Recommended_Action)
                 {
@@ -435,20 +435,20 @@ namespace AV
 
         /// <summary>
         /// The match is on localized text, so the menu item texts must equal these same Strings
-        /// values. Unknown text falls back to AsRecommended.
+        /// values. Unknown text falls back to Recommended.
         /// </summary>
         public static CleanAction GetActionCode(string action)
         {
             if (action == Translation.Strings.ScanFinished_InitializeComponent_Recommended_Action)
-                return CleanAction.AsRecommended;
+                return CleanAction.Recommended;
             if (action == Translation.Strings.Quarantine)
                 return CleanAction.Quarantine;
             if (action == Translation.Strings.Delete)
                 return CleanAction.Delete;
             if (action == Translation.Strings.ScanFinished_InitializeComponent_Ignore)
-                return CleanAction.Ignore;
+                return CleanAction.None;
 
-            return CleanAction.AsRecommended;
+            return CleanAction.Recommended;
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace AV
         {
             switch (actionCode)
             {
-                case CleanAction.AsRecommended:
+                case CleanAction.Recommended:
                     return Translation.Strings.ScanFinished_InitializeComponent_Recommended_Action;
 
                 case CleanAction.Delete:
@@ -467,7 +467,7 @@ namespace AV
                 case CleanAction.Quarantine:
                     return Translation.Strings.Quarantine;
 
-                case CleanAction.Ignore:
+                case CleanAction.None:
                     return Translation.Strings.ScanFinished_InitializeComponent_Ignore;
 
                 default:
@@ -518,7 +518,7 @@ namespace AV
                 var cleaned = Global.Proxy.FoundIssues[i].CleanResult;
                 // Anything other than Error or Ignore counts as cleaned. For example, 3
                 // quarantined, 1 ignored and 1 error give 3.
-                if(cleaned != CleanAction.Error && cleaned != CleanAction.Ignore)
+                if(cleaned != CleanAction.Error && cleaned != CleanAction.None)
                     cleanedCount++;
                 list.Items[i].SubItems[5].Text = GetCleanResultStr(cleaned);
             }
@@ -662,7 +662,7 @@ namespace AV
                 case ScanTypes.Custom:
                     return Translation.Strings.Custom_scan;
 
-                case ScanTypes.OnAccess:
+                case ScanTypes.SingleFile:
                     return Translation.Strings.Active_protection;
 
                 // Any scan type outside the four listed ones throws.

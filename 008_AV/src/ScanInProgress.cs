@@ -249,8 +249,8 @@ namespace AV
 
         private void Proxy_OnSavapiChangedState(AvState state)
         {
-            // Either state ends the scan page and opens the results page.
-            if (state == AvState.Finished || state == AvState.PresentUser)
+            // The end of the scan (or of its abort) leaves the scan page for the results page.
+            if (state == AvState.ScanFinished)
             {
                 Invoke(new Action(OnScanningDone));
             }
@@ -290,7 +290,7 @@ namespace AV
             data.Checked = true;
             data.Action = CleanAction.None;
             MalwareData.AdjustCleaningAction(data);
-            data.CleanResult = CleanAction.Ignore;
+            data.CleanResult = CleanAction.None;
 
             list.Items.Add(e1);
             // Keeps the newest threat in view.

@@ -13,7 +13,6 @@ using AV.ListView;
 using AV.History;
 using Application = System.Windows.Forms.Application;
 using Logger = Helper.Logger;
-using AV.LiveAv;
 using Bo;
 
 namespace AV

@@ -90,10 +90,10 @@ namespace AV
         private void StartScan(string dirName)
         {
             // If a scan is already running, the request is dropped.
-            if (Global.Proxy.AvState == AvState.Scanning)
+            if (Global.Proxy.AvState == AvState.ScanStarted)
                 return;
 
-            ScanType scanType = new ScanType(ScanTypes.Folders);
+            ScanType scanType = new ScanType(ScanTypes.Custom);
             // Remove any folders the ScanType starts with, so only dirName is scanned.
             scanType.Folders.Clear();
             scanType.Folders.Add(dirName);
@@ -102,7 +102,7 @@ namespace AV
             // visible.
             if (!BaseFrm.Visible || BaseFrm.WindowState == FormWindowState.Minimized)
                 BaseFrm.SetWindowMinimized(false, true);
-            BaseFrm.PgScanInProgress.StartScan(scanType, RunTypes.ManualTask);
+            BaseFrm.PgScanInProgress.StartScan(scanType, RunTypes.Manual);
             BaseFrm.ShowPage(Page.ScanInProgress);
         }
 

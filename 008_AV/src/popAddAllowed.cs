@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using ComponentFactory.Krypton.Toolkit;
-using AV.Enums;
-using AV.Others;
 using AvSrvEngine;
 using Helper;
-using AV.Setting;
 using AV.Buttons;
 using AV.Translation;
 
@@ -152,11 +149,11 @@ namespace AV
 			// A folder must exist on disk, but a full path needs only non-blank text because it
 			// may hold wildcards.
 			if (cbEntireFolder.Checked && Directory.Exists(tbEntireFolder.Text) && !CheckIfExists(tbEntireFolder.Text))
-				Item = new ExcludedItem(tbEntireFolder.Text, AlwaysAllowedType.EntireFolder);
+				Item = new ExcludedItem(tbEntireFolder.Text, AlwaysAllowedType.Folder);
 			else if (cbFullPath.Checked && tbFullPath.Text.Trim().Length > 0 && !CheckIfExists(tbFullPath.Text))
-				Item = new ExcludedItem(tbFullPath.Text, AlwaysAllowedType.File);
+				Item = new ExcludedItem(tbFullPath.Text, AlwaysAllowedType.Path);
 			else if (cbFileName.Checked && tbFileName.Text.Trim().Length > 0 && tbFileName.Text.IndexOfAny(invalidPathChars) == -1 && !CheckIfExists(tbFileName.Text))
-				Item = new ExcludedItem(tbFileName.Text, AlwaysAllowedType.FileName);
+				Item = new ExcludedItem(tbFileName.Text, AlwaysAllowedType.File);
 
 			Close();
 		}

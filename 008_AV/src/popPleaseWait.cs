@@ -59,7 +59,7 @@ namespace AV {
         /// Cancel after IntervalInSeconds since Shown.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e) {
-            if (Global.Proxy.AvState == AvState.injected) {
+            if (Global.Proxy.AvState == AvState.ScanFinished) {
                 timer.Stop();
                 DialogResult = DialogResult.OK;
             }

@@ -109,9 +109,9 @@ namespace AV {
             this.lbDurationStr.Text = history.Duration.ToString(@"hh\:mm\:ss");
             this.lbFilesScannedStr.Text = history.TotalScanned.ToString();
             this.lbTracesFilesStr.Text = history.IssueFiles.Count.ToString();
-            // The count leaves out entries whose result is Malware or None. For example, 5 issue
-            // files with 2 Malware and 1 None give "2".
-            this.lbRisksCleanedStr.Text = history.IssueFiles.Where(i => i.CleanResult != AvSrvEngine.CleanAction.Malware && i.CleanResult != AvSrvEngine.CleanAction.None).Count().ToString();
+            // The count leaves out entries whose result is Error or None. For example, 5 issue
+            // files with 2 Error and 1 None give "2".
+            this.lbRisksCleanedStr.Text = history.IssueFiles.Where(i => i.CleanResult != AvSrvEngine.CleanAction.Error && i.CleanResult != AvSrvEngine.CleanAction.None).Count().ToString();
 
             this.list.BeginUpdate();
             try {

@@ -248,7 +248,7 @@ namespace AV
             cActionDrop.Enabled = cbActionAutomatic.Checked;
             cActionDrop.Text = cbActionAutomatic.Checked
                 ? ScanFinished.GetActionText(Global.Settings.CleanAction)
-                : ScanFinished.GetActionText(CleanAction.ReportOnly);
+                : ScanFinished.GetActionText(CleanAction.None);
 
             cbExcludeRemovableMedia.Checked = !Global.Settings.ScanRemovableDrives;
             cbScanUSB.Enabled = !cbExcludeRemovableMedia.Checked;
@@ -337,7 +337,7 @@ namespace AV
                 Global.Settings.ScanUsbOnInsertation = cbScanUSB.Checked;
 
             // The action code comes from the drop button's displayed text. It is stored only while
-            // automatic action is on, so the ReportOnly text shown otherwise is never saved.
+            // automatic action is on, so the None (Ignore) text shown otherwise is never saved.
             if (cbActionAutomatic.Checked) Global.Settings.CleanAction = ScanFinished.GetActionCode(cActionDrop.Text);
 
             if (!string.IsNullOrEmpty(selectedLang) && (langCode != selectedLang)) BaseFrm.Restart();
@@ -550,7 +550,7 @@ namespace AV
 
         /// <summary>
         /// Puts the AvOptions defaults into the controls without saving them. The language and the
-        /// extension list are left unchanged. The action text is always reset to ReportOnly.
+        /// extension list are left unchanged. The action text is always reset to None (Ignore).
         /// </summary>
         private void btnRestoreDefaults_BtnClick(object sender, EventArgs e)
         {
@@ -568,7 +568,7 @@ namespace AV
             cbScanUSB.Checked = defaults.ScanUsbOnInsertation;
 
             cbActionAutomatic.Checked = defaults.AutomaticAction;
-            cActionDrop.Text = ScanFinished.GetActionText(CleanAction.ReportOnly);
+            cActionDrop.Text = ScanFinished.GetActionText(CleanAction.None);
             cActionDrop.Enabled = cbActionAutomatic.Checked;
 
             // If the default interval matches no Tag, the drop button text becomes null.
@@ -641,7 +641,7 @@ namespace AV
 
             // Changing cActionDrop.Text raises TextChanged, which leads back into this handler.
             if (!cbActionAutomatic.Checked)
-                cActionDrop.Text = ScanFinished.GetActionText(CleanAction.ReportOnly);
+                cActionDrop.Text = ScanFinished.GetActionText(CleanAction.None);
             cActionDrop.Enabled = cbActionAutomatic.Checked;
             btnApplySO.Enabled = btnApply.Enabled = ValidateApply();
         }

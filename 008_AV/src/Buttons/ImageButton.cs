@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using AV.Properties;
-using AV.Objects;
 
 namespace AV.Buttons
 {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
 
-namespace Toaster.Buttons
+namespace AV.Buttons
 {
     [DefaultEvent("BtnClick")]
     public class RedRegister : UserControl
@@ -98,9 +98,9 @@ namespace Toaster.Buttons
             this.btn.StateCommon.Border.Width = 0;
             this.btn.StateCommon.Content.ShortText.Color1 = Color.White;
             this.btn.StateCommon.Content.ShortText.Font = new Font("Trebuchet MS", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
-            this.btn.StateNormal.Back.Image = Toaster.Properties.Resources.RedRegister__normal;
-            this.btn.StatePressed.Back.Image = Toaster.Properties.Resources.RedRegister__pressed;
-            this.btn.StateTracking.Back.Image = Toaster.Properties.Resources.RedRegister_hover;
+            this.btn.StateNormal.Back.Image = Properties.Resources.RedRegister__normal;
+            this.btn.StatePressed.Back.Image = Properties.Resources.RedRegister__pressed;
+            this.btn.StateTracking.Back.Image = Properties.Resources.RedRegister_hover;
             this.btn.TabIndex = 3;
             this.btn.Values.Text = "Scan";
             this.btn.Click += new EventHandler(this.btn_Click);
