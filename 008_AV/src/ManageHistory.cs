@@ -338,7 +338,7 @@ namespace AV
         /// </summary>
         private void bgScanHistory_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            var history = new History(Engine.HistoryFolder);
+            var history = new AvSrvEngine.History(Engine.HistoryFolder);
             var removeFromList = new List<string>();
             list.BeginUpdate();
             list.Items.Clear();

@@ -9,7 +9,6 @@ using AV.Properties;
 using AvSrvEngine;
 using Helper;
 using AV.ListView;
-using Helper.SingleApp;
 using Setup;
 
 namespace AV

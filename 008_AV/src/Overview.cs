@@ -197,12 +197,12 @@ namespace AV
       else
         lbThreatDefinition.Text = String.Format("{0} {1}", Strings.Overview_lbThreatDefinition, DateTime.Today.ToShortDateString());
       
-      History history;
+      AvSrvEngine.History history;
       // If the history cannot be read, lbRisks keeps its previous text. A count of exactly 1 uses
       // the singular string.
       try
       {
-        history = new History(Global.Settings.HistoryDirectory);
+        history = new AvSrvEngine.History(Global.Settings.HistoryDirectory);
         lbRisks.Text = String.Format("{0} {1}", history.TotalThreatsFound, (history.TotalThreatsFound != 1 ? Strings.Overview_lbRisks : Strings.Overview_lbRisk));
       }
       catch

@@ -7,7 +7,6 @@ namespace AV {
     using AV.ListView;
     using AV.Properties;
     using Helper;
-    using Helper.User_Messages;
 
     /// <summary>
     /// Modal report for one finished scan, built from an AvSrvEngine.HistoryFile passed to the

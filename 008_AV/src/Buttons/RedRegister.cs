@@ -72,6 +72,34 @@ namespace AV.Buttons
             set;
         }
 
+        /// <summary>
+        /// These image properties replace the resource defaults from InitializeComponent for the
+        /// normal, pressed, hover and disabled states (008 sets them; 010 keeps the defaults).
+        /// </summary>
+        public Image ImageNormal
+        {
+            get { return btn.StateNormal.Back.Image; }
+            set { btn.StateNormal.Back.Image = value; }
+        }
+
+        public Image ImagePressed
+        {
+            get { return btn.StatePressed.Back.Image; }
+            set { btn.StatePressed.Back.Image = value; }
+        }
+
+        public Image ImageTracking
+        {
+            get { return btn.StateTracking.Back.Image; }
+            set { btn.StateTracking.Back.Image = value; }
+        }
+
+        public Image ImageDisabled
+        {
+            get { return btn.StateDisabled.Back.Image; }
+            set { btn.StateDisabled.Back.Image = value; }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
