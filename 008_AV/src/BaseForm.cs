@@ -557,7 +557,7 @@ namespace AV
         /// What a second start forwards (Program.Main): "show", "fromPopup", "scan|&lt;type&gt;|&lt;guid&gt;"
         /// (kind "scan", values type and guid), else file paths joined by "__del__" (kind "files").
         /// </summary>
-        internal static string ParseCommand(string command, out string[] values)
+        public static string ParseCommand(string command, out string[] values)
         {
             if (command == "show" || command == "fromPopup")
             {

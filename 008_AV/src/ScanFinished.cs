@@ -642,7 +642,8 @@ namespace AV
                 if (programInstallDir.EndsWith(" (x86)"))
                     programInstallDir = programInstallDir.Remove(programInstallDir.Length - 6);
 
-                if (data.FileDetails.Name.StartsWith(programInstallDir, StringComparison.CurrentCultureIgnoreCase))
+                // Mono has no program folder (""), which would match every path.
+                if (programInstallDir.Length > 0 && data.FileDetails.Name.StartsWith(programInstallDir, StringComparison.CurrentCultureIgnoreCase))
                     return Strings.ScanFinished_InitializeComponent_Ignore;
                 return Strings.Delete;
             }

@@ -86,7 +86,8 @@ namespace AV.Buttons
         [SuppressMessage("Microsoft.Design", "CA1065:DoNotRaiseExceptionsInUnexpectedLocations")]
         public override string Text
         {
-            get { return _text; }
+            // Never null: Mono's X11 window creation takes the text as the window caption.
+            get { return _text ?? string.Empty; }
 
             set
             {
