@@ -148,7 +148,11 @@ namespace AvSrvEngine
 		Error = 6,
 		Updating = 7,
 		ReloadingEngine = 8,
-		UpdateError = 9
+		UpdateError = 9,
+		// States the GUI's proxy gives itself: connecting to the service, not connected, abort asked.
+		Connecting = 10,
+		NotConnected = 11,
+		AbortScanning = 12
 	}
 
 	public enum CleanAction

@@ -39,6 +39,11 @@ namespace Setup
             get { return Ini.ReadValue("BackofficeLink", Section); }
         }
 
+        public static string BugReportLink
+        {
+            get { return Ini.ReadValue("BugReportLink", Section); }
+        }
+
         public static string DatebaseUpdateCheck
         {
             get { return Ini.ReadValue("DatebaseUpdateCheck", Section); }

@@ -27,7 +27,7 @@ namespace Helper
         public ScanTask(bool forceFullScan = false)
         {
             if(forceFullScan){
-                this.ScanType=new ScanType(ScanTypes.enFull);
+                this.ScanType=new ScanType(ScanTypes.Deep);
                 // A forced full scan passes Guid.Empty as the schedule id in its arguments.
                 Arguments=Constants.TASK_SCAN + " " + Guid.Empty;
             }
@@ -55,11 +55,11 @@ namespace Helper
             // Folders must already be assigned before Init runs, or Clear throws.
             this.Folders.Clear();
 
-            if (type == ScanTypes.enFull)
+            if (type == ScanTypes.Deep)
             {
                 addAllAvailaleDrives();
             }
-            else if (type == ScanTypes.enQuick)
+            else if (type == ScanTypes.Quick)
             {
                 // Major version 6 and above use SpecialFolders for Downloads; earlier versions
                 // assume a "Downloads" folder under Personal.
@@ -79,7 +79,7 @@ namespace Helper
                 // "C:\Windows", whether or not it exists.
                 addAllAvailaleDrives("Windows");
             }
-            else if (type == ScanTypes.enUser)
+            else if (type == ScanTypes.Custom)
              {
                  // A non-empty scheduler id selects that schedule's own list file by appending the
                  // Guid to the prefix; Guid.Empty falls back to the shared list.
@@ -132,11 +132,11 @@ namespace Helper
         public static ScanTypes StringToTypeOfScan(string typeStr)
         {
             if (String.Equals(typeStr, Constants.QUICK_SCAN, StringComparison.InvariantCultureIgnoreCase))
-                return ScanTypes.enQuick;
+                return ScanTypes.Quick;
             if (String.Equals(typeStr, Constants.FULL_SCAN, StringComparison.InvariantCultureIgnoreCase))
-                return ScanTypes.enFull;
+                return ScanTypes.Deep;
             if (String.Equals(typeStr, Constants.CUSTOM_SCAN, StringComparison.InvariantCultureIgnoreCase))
-                return ScanTypes.enUser;
+                return ScanTypes.Custom;
             // Unrecognised text yields -1, which matches none of the named scan types.
             return (ScanTypes)(-1);
         }

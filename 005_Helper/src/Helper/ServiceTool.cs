@@ -25,11 +25,25 @@ namespace Helper
         public static readonly string AvUpdaterServiceName = string.Format("{0}{1}", LabelSetup.LabelName, Assets.AvUpdaterServiceName);
         public static readonly string RestartPath = IO.Path.Combine(Installation.AppData, Assets.ServicesRestartPath);
 
+        // A service the controller cannot reach (no service control manager, as under Mono)
+        // counts as not found.
+        private static ServiceController FindService(string serviceName)
+        {
+            try
+            {
+                return ServiceController.GetServices().FirstOrDefault(s => s.ServiceName == serviceName);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
         public static bool IsServiceRunning(string serviceName)
         {
             // The match is exact and case-sensitive; a missing service counts as not running
             // instead of throwing.
-            var service = ServiceController.GetServices().FirstOrDefault(s => s.ServiceName == serviceName);
+            var service = FindService(serviceName);
             if (service == null)
                 return false;
             return service.Status == ServiceControllerStatus.Running;
@@ -37,7 +51,7 @@ namespace Helper
 
         public static void WaitForStatusRunning()
         {
-            var serviceController = ServiceController.GetServices().FirstOrDefault(s => s.ServiceName == AvSrvServiceName);
+            var serviceController = FindService(AvSrvServiceName);
             if (serviceController == null)
                 return;
             // Waits only while a start is pending, and without a timeout. A stopped service
@@ -50,7 +64,7 @@ namespace Helper
         {
             try
             {
-                var serviceController = ServiceController.GetServices().FirstOrDefault(s => s.ServiceName == serviceName);
+                var serviceController = FindService(serviceName);
                 if (serviceController == null)
                 {
                     Logger.AppendLine("Service Reset", "Cannot find service", false);

@@ -81,7 +81,7 @@ namespace Helper.Proxy
 
 				var state = Global.Proxy.GetState();
 				var result = state != AvState.Connecting &&
-							 state != AvState.NotOperational &&
+							 state != AvState.Error &&
 							 state != AvState.NotConnected &&
 							 state != AvState.Unknown &&
 							 state != AvState.Initializing &&
