@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using Microsoft.Win32;
+
+namespace Tests
+{
+    /// <summary>
+    /// Gives each test of the product's programs an empty SHIELD_APPDATA folder (one folder for the
+    /// run, emptied: the product keeps paths below it in static fields), a fresh TASKSCHEDULER_DIR
+    /// and an empty HKCU\Software\ShieldAntivirus. (HOME, where Mono keeps HKCU, is the test
+    /// project's own: Tests.csproj sets it for the test host.)
+    /// </summary>
+    public abstract class ProductTestEnv : IDisposable
+    {
+        private readonly string _oldAppData = Environment.GetEnvironmentVariable("SHIELD_APPDATA");
+        protected readonly string AppData = Path.Combine(EngineTestFolders.AppData, "product");
+
+        protected ProductTestEnv()
+        {
+            if (Directory.Exists(AppData))
+                Directory.Delete(AppData, true);
+            Directory.CreateDirectory(AppData);
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", AppData);
+            Environment.SetEnvironmentVariable("TASKSCHEDULER_DIR", EngineTestFolders.NewFolder());
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\ShieldAntivirus", false);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", _oldAppData);
+        }
+    }
+}
