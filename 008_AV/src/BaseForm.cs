@@ -410,8 +410,19 @@ namespace AV
             }));
         }
 
+        /// <summary>
+        /// Ends the program. Called from inside a dialog's loop, it closes the dialogs and waits for
+        /// the main loop: under Mono, ending from a dialog's loop leaves the main loop running.
+        /// </summary>
         public void Shutdown()
         {
+            if (new StackTrace().GetFrames().Any(f => f.GetMethod().DeclaringType == typeof(Form) && f.GetMethod().Name == "ShowDialog"))
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    dialog.Close();
+                BeginInvoke(new Action(Shutdown));
+                return;
+            }
             _exiting = true;
             _apTimer.Stop();
             TrayIcon.Hide();
