@@ -23,6 +23,13 @@ namespace AvSrvEngine
 
 		public ServiceHost Host;
 
+		public static readonly string SERVICE_NAME = Setup.LabelSetup.LabelName + " Service";
+
+		/// <summary>
+		/// The host listens, and the client dials, on net.tcp://localhost:ServicePort/LabelNameNoSpace.
+		/// </summary>
+		public const int ServicePort = 8766;
+
 		public static Log Log = new Log(Engine.LogPath, Environment.UserInteractive);
 
 		public static readonly string LockFilePath = Setup.Installation.AppData + "\\lock";
@@ -70,6 +77,8 @@ namespace AvSrvEngine
 		private static string[] DownloadFolders;
 
 		private static readonly bool IsXP = Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor < 3;
+		private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+		private static DateTime LastPreScanReport;
 
 
 		#endregion
@@ -130,8 +139,10 @@ namespace AvSrvEngine
 				
 				Log.Write("Loading definitions...");
 
-				SpecialFiles.Load(Path.Combine(Setup.Installation.DatabasePath, "list.bwl"));
+				// The signatures first: a missing database then raises the EngineException on which
+				// the service fetches it, before list.bwl is looked for.
 				Engine.Instance.LoadDatabase(Setup.Installation.DatabasePath, Engine.LoadOptions);
+				SpecialFiles.Load(Path.Combine(Setup.Installation.DatabasePath, "list.bwl"));
 				Engine.CleanupDefinitionFiles(Setup.Installation.DatabasePath, testFiles);
 
 				var backup = Engine.ConditionalDefsBackup(Setup.Installation.DatabasePath);
@@ -181,7 +192,9 @@ namespace AvSrvEngine
 
 			Log.Write("Initializing watchers...");
 
-			var drives = Environment.GetLogicalDrives();
+			// Under Mono the one fixed drive is "/", whose recursive watch fails (in /proc): the user's
+			// home folder is watched there instead.
+			var drives = IsMono ? new[] { Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) } : Environment.GetLogicalDrives();
 
 			foreach (var drive in drives)
 			{
@@ -239,7 +252,7 @@ namespace AvSrvEngine
 
 			Log.Write("Creating host");
 			Host = new ServiceHost(typeof(AvServiceEng));
-			Host.AddServiceEndpoint(typeof(IAvServiceEng), new NetNamedPipeBinding(NetNamedPipeSecurityMode.None), new Uri("net.pipe://localhost/" + Engine.LabelNameNoSpace));
+			Host.AddServiceEndpoint(typeof(IAvServiceEng), new NetTcpBinding(SecurityMode.None), new Uri("net.tcp://localhost:" + ServicePort + "/" + Engine.LabelNameNoSpace));
 
 			Host.Faulted += OnHostFaulted;
 			Host.UnknownMessageReceived += OnHostUnknownMessageReceived;
@@ -522,10 +535,13 @@ namespace AvSrvEngine
 				HistoryFile.TotalScanned++;
 			}
 
-			var sendData = Counter%13 == 0;
+			// Mono's net.tcp channel takes 50 ms to receive each message: there a report goes at most
+			// every 200 ms, so that reports do not pile up ahead of the results and the scan's end.
+			var sendData = IsMono ? (DateTime.Now - LastPreScanReport).TotalMilliseconds >= 200 : Counter%13 == 0;
 			Counter++;
 			if (!sendData)
 				return;
+			LastPreScanReport = DateTime.Now;
 
 			// Create new data object for report
 			var data = Engine.CreatePreScanFileData(fileName);
@@ -1124,6 +1140,13 @@ namespace AvSrvEngine
 		}
 
 		public void ScanFolder(List<string> folders, ScanTypes typeOfScan, RunTypes runType)
+		{
+			// Mono handles the messages of a session one at a time: the scan runs on a thread of its
+			// own, so that AbortScan and GetState reach the service while it runs.
+			new Thread(() => RunScanFolder(folders, typeOfScan, runType)).Start();
+		}
+
+		private void RunScanFolder(List<string> folders, ScanTypes typeOfScan, RunTypes runType)
 		{
 			if (!Settings.ScanAllFiles && Settings.Extensions.Items.Count == 0)
 			{

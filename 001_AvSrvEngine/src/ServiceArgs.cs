@@ -69,16 +69,16 @@ namespace AvSrvEngine
 	}
 
 	/// <summary>
-	/// Two-way callbacks (pre-scan, file status, progress, watchdog, restore and update progress)
-	/// block the service thread until the client returns. One-way ones do not.
+	/// Every callback is one-way: most are sent from the service's background threads after the
+	/// operation has returned, and the service thread does not wait for the client.
 	/// </summary>
 	[ServiceContract]
 	public interface IServiceCallback
 	{
-		[OperationContract]
+		[OperationContract(IsOneWay = true)]
 		void OnAvPreScan(PreScanFileData fileStatus);
 
-		[OperationContract]
+		[OperationContract(IsOneWay = true)]
 		void OnAvReportFileStatusData(FileStatusData fileStatus);
 
 		[OperationContract(IsOneWay = true)]
@@ -87,7 +87,7 @@ namespace AvSrvEngine
 		[OperationContract(IsOneWay = true)]
 		void OnAvStateChanged(AvState state);
 
-		[OperationContract]
+		[OperationContract(IsOneWay = true)]
 		void OnAvReportProgress(string file, int percentCompleted);
 
 		[OperationContract(IsOneWay = true)]
@@ -99,16 +99,16 @@ namespace AvSrvEngine
 		[OperationContract(IsOneWay = true)]
 		void OnHistoryCompleted();
 
-		[OperationContract]
+		[OperationContract(IsOneWay = true)]
 		void OnWatchdogReset();
 
 		[OperationContract(IsOneWay = true)]
 		void OnQuarantineUpdated(bool metadataExists);
 
-		[OperationContract]
+		[OperationContract(IsOneWay = true)]
 		void OnQuarantineRestoreProgress(String fileName, int percentUpdated);
 
-		[OperationContract]
+		[OperationContract(IsOneWay = true)]
 		void OnUpdateDatabaseProgress(AvUpdate.UpdateProgressEventArgs e);
 
 		[OperationContract(IsOneWay = true)]

@@ -14,6 +14,10 @@ public sealed class EngineService : ServiceBase
     private AvServiceEng m_Engine;
     private System.ComponentModel.IContainer components;
 
+    public EngineService()
+    {
+        InitializeComponent();
+    }
 
     public static void Main(string[] args)
     {
