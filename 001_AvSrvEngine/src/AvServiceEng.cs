@@ -23,7 +23,7 @@ namespace AvSrvEngine
 
 		public ServiceHost Host;
 
-		public static readonly string SERVICE_NAME = Setup.LabelSetup.LabelName + " Service";
+		public static readonly string SERVICE_NAME = Setup.LabelSetup.LabelName + " Engine Service";
 
 		/// <summary>
 		/// The host listens, and the client dials, on net.tcp://localhost:ServicePort/LabelNameNoSpace.
