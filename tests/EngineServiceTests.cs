@@ -197,7 +197,18 @@ namespace Tests
         }
 
         [Fact]
-        public void RealTimeProtectionReportsANewEicarFileInAWatchedFolder()
+        public void ScanFileActsOnAnInfectedFileAndAFailedScanStillEndsTheScan()
+        {
+            var path = Write("single.com", Eicar);
+            var data = _proxy.ScanFile(path, RunTypes.Manual, CleanAction.Delete);
+            Assert.Equal(CleanAction.Delete, data.CleanResult);
+            Assert.False(File.Exists(path));
+            Assert.Null(_proxy.ScanFile(path, RunTypes.Manual, CleanAction.Delete));
+            Assert.Equal(AvState.ScanFinished, _proxy.GetState());
+        }
+
+        [Fact]
+        public void RealTimeProtectionReportsANewEicarFileInAWatchedFolderAndCleanFileActsOnIt()
         {
             var apFolder = Path.Combine(Global.Settings.TempDir, "AP");
             var watched = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "ap-" + Path.GetRandomFileName());
@@ -224,7 +235,19 @@ namespace Tests
                 }
             })) != null;
             WaitFor(reported, "a report in <TempDir>/AP");
+
+            // The popup's Delete: the service acts on the file and tells it is done.
+            FileStatusData data;
+            using (var stream = File.OpenRead(report))
+                data = (FileStatusData)new BinaryFormatter().Deserialize(stream);
             File.Delete(report);
+            FileStatusData completed = null;
+            _proxy.CleanFileCompleted += d => completed = d;
+            data.Action = CleanAction.Delete;
+            _proxy.CleanFile(data);
+            WaitFor(() => completed != null, "CleanFileCompleted");
+            Assert.Equal(CleanAction.Delete, completed.CleanResult);
+            Assert.False(File.Exists(path));
             Directory.Delete(watched, true);
         }
     }

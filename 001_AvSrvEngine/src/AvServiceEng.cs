@@ -905,6 +905,9 @@ namespace AvSrvEngine
 			catch (Exception ex)
 			{
 				Log.Write(String.Format("Failed to complete scan: {0}", ex.Message));
+				// The scan is over: a state left at ScanStarted would hold back updates and reloads.
+				State = AvState.ScanFinished;
+				WriteState();
 				return null;
 			}
 		}
@@ -1137,6 +1140,8 @@ namespace AvSrvEngine
 			}
 
 			#endregion
+
+			OnCleanFileCompleted(data);
 		}
 
 		public void ScanFolder(List<string> folders, ScanTypes typeOfScan, RunTypes runType)
