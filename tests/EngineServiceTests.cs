@@ -55,7 +55,7 @@ namespace Tests
     }
 
     [Collection(BackofficeStandIn.Collection)]
-    public class EngineServiceTests : IClassFixture<EngineServiceHost>
+    public class EngineServiceTests : IClassFixture<EngineServiceHost>, IDisposable
     {
         private const string Eicar = @"X5O!P%@AP[4\PZX54(P^)7CC)7}$EICAR-STANDARD-ANTIVIRUS-TEST-FILE!$H+H*";
 
@@ -66,6 +66,11 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("SHIELD_APPDATA", host.AppData);
             _proxy.ResetEvents();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
         }
 
         private string Write(string name, string text)
