@@ -18,6 +18,7 @@ namespace Helper.Proxy
 		private IAvServiceEng _ServiceEng;
 		private DuplexChannelFactory<IAvServiceEng> _duplex;
 		private int _currentLogSize;
+		private DateTime _statusFileTime;
 
 		public AvState AvState;
 		public List<FileStatusData> FoundIssues = new List<FileStatusData>();
@@ -102,18 +103,23 @@ namespace Helper.Proxy
 			}
 			else
 			{
-				if (PipeState == CommunicationState.Opened) return;
+				// The timer keeps watching while connected. A channel stays Opened under Mono after the
+				// service has stopped: a status file made after this channel means a new service.
+				if (PipeState == CommunicationState.Opened && File.GetLastWriteTimeUtc(AvServiceEng.StatusFilePath) != _statusFileTime) Connect();
+				if (PipeState == CommunicationState.Opened) { _pipeConnectTimer.Start(); return; }
 				if (PipeState == CommunicationState.Opening)
 				{
 					while (PipeState != CommunicationState.Opened)
 					{
 						Thread.Sleep(1000);
 					}
+					_pipeConnectTimer.Start();
 					return;
 				}
 				else if (PipeState == CommunicationState.Closed)
 				{
 					Connect();
+					_pipeConnectTimer.Start();
 					return;
 				}
 				else if (PipeState == CommunicationState.Closing)
@@ -156,9 +162,12 @@ namespace Helper.Proxy
 		public bool Connect()
 		{
 			LogLine("Connecting pipe...");
+			// The previous channel is dropped with Abort(): Close() waits out its timeout under Mono.
+			if (_ServiceEng != null) ((IClientChannel)_ServiceEng).Abort();
+			_statusFileTime = File.GetLastWriteTimeUtc(AvServiceEng.StatusFilePath);
 			_duplex = new DuplexChannelFactory<IAvServiceEng>(new InstanceContext(this),
-				new NetNamedPipeBinding(NetNamedPipeSecurityMode.None),
-				new EndpointAddress("net.pipe://.//" + LabelSetup.LabelNameNoSpace));
+				new NetTcpBinding(SecurityMode.None),
+				new EndpointAddress("net.tcp://localhost:" + AvServiceEng.ServicePort + "/" + LabelSetup.LabelNameNoSpace));
 			_duplex.Faulted += delegate
 			{
 				LogLine("Duplex faulted");
@@ -355,7 +364,9 @@ namespace Helper.Proxy
 
 		public void Dispose()
 		{
+			_pipeConnectTimer.Dispose();
 			Unsubscribe();
+			if (_ServiceEng != null) ((IClientChannel)_ServiceEng).Abort();
 		}
 
 		public void SetOptions(string path)
