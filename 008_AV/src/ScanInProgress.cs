@@ -249,10 +249,11 @@ namespace AV
 
         private void Proxy_OnSavapiChangedState(AvState state)
         {
-            // The end of the scan (or of its abort) leaves the scan page for the results page.
+            // The end of the scan (or of its abort) leaves the scan page for the results page. The
+            // callback thread does not wait for it: the results page asks the service again.
             if (state == AvState.ScanFinished)
             {
-                Invoke(new Action(OnScanningDone));
+                BeginInvoke(new Action(OnScanningDone));
             }
         }
 
