@@ -63,7 +63,7 @@ namespace UpdaterSvc
 
 		private void InitializeComponent()
 		{
-			this.ServiceName = "Antivirus update";
+			this.ServiceName = Setup.LabelSetup.LabelName + " Update Service";
 		}		
 	}
 }

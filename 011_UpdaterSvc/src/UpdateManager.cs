@@ -219,7 +219,7 @@ namespace UpdaterSvc
 					_fileWatcher.EnableRaisingEvents = false;
 					options.UpdateDate = DateTime.Now;
 					options.LastUpdateResult = e.IsError ? 
-						UpdateResult.Error : e.IsUpdated ? UpdateResult.Updated : UpdateResult.NotUpdated;
+						UpdateResult.Error : e.IsUpdated ? UpdateResult.Success : UpdateResult.NothingToUpdate;
 					_fileWatcher.EnableRaisingEvents = true;
 				}
 

@@ -18,8 +18,8 @@ namespace UpdaterSvc
 				serviceProcessInstaller.Account = ServiceAccount.LocalSystem; 
 
 				ServiceInstaller serviceInstaller = new ServiceInstaller();
-			    // The service name is "AvUpdSrv", a space, then the engine display name.
-			    serviceInstaller.ServiceName = string.Format("{0} {1}", (object)"AvUpdSrv", (object) AvSrvEngine.Engine.DisplayName);
+			    // The service name is the label name and " Update Service", the name the service and the GUI's ServiceTool use.
+			    serviceInstaller.ServiceName = Setup.LabelSetup.LabelName + " Update Service";
 			    serviceInstaller.DisplayName = AvSrvEngine.Engine.DisplayName;
 			    serviceInstaller.Description = "Antivirus Update Service";
 				serviceInstaller.StartType = ServiceStartMode.Automatic;
