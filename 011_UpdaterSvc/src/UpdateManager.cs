@@ -225,10 +225,12 @@ namespace UpdaterSvc
 
 				try
 				{
-					// Leaving alert state: the normal interval is restored before the marker is
-					// removed and the alert timer resumes.
+					// Leaving alert state: the normal interval is restored (updates turned off stop
+					// the timer) before the marker is removed and the alert timer resumes.
 					if(File.Exists(ErrUpdatePath))
-						_timer.Interval = (_updateInterval * 60 * 1000);
+						_timer.Interval = (_updateInterval <= 0) ? NoTimerInterval : (_updateInterval * 60 * 1000);
+					if (_timer.Interval == NoTimerInterval)
+						_timer.Stop();
 					File.Delete(ErrUpdatePath);
 					
 					_alertTimer.Start();
