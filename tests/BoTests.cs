@@ -8,7 +8,8 @@ namespace Tests
 {
     public class BoTests : ProductTestEnv
     {
-        // LabelSetup.ini points the back office at 127.0.0.1:8765, where nothing listens in the tests.
+        // LabelSetup.ini points the back office at 127.0.0.1:8765, where nothing listens outside the
+        // tests of the back-office stand-in's collection.
         [Fact]
         public void BackofficeFallsBackToTheSavedConfigurationThenToDefaults()
         {
