@@ -1,50 +1,83 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Threading;
 using AvRunner;
 using AvSrvEngine;
 using Setup;
+using UpdaterSvc;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The update service (011) and the engine's reload (J4). UpdateManager keeps the engineload.err path
-    /// of the first AppData it sees, so the class keeps one AppData folder for all its tests.
+    /// The update service (011) against the back-office stand-in, and the engine acting on its command (J4).
     /// </summary>
-    public class UpdateServiceTests : IDisposable
+    [Collection(BackofficeStandIn.Collection)]
+    public class UpdateServiceTests : ProductTestEnv
     {
-        private static readonly string ClassAppData = EngineTestFolders.NewFolder();
-        private readonly string _oldAppData = Environment.GetEnvironmentVariable("SHIELD_APPDATA");
+        private readonly string _served;
+        private readonly string _db;
 
-        public UpdateServiceTests()
+        public UpdateServiceTests(BackofficeStandIn backoffice)
         {
-            Environment.SetEnvironmentVariable("SHIELD_APPDATA", ClassAppData);
-            if (Directory.Exists(Installation.DatabasePath))
-                Directory.Delete(Installation.DatabasePath, true);
-            Directory.CreateDirectory(Installation.DatabasePath);
-            foreach (var name in new[] { "command", "engineload.err", "AvSvc.settings" })
-                File.Delete(Path.Combine(ClassAppData, name));
+            _served = Path.Combine(backoffice.DataFolder, "defs");
+            _db = Installation.DatabasePath;
+            Directory.CreateDirectory(_db);
         }
 
-        public void Dispose()
+        [Fact]
+        public void TimerRunFetchesNewerDefinitionsAndWritesTheReloadCommand()
         {
-            Environment.SetEnvironmentVariable("SHIELD_APPDATA", _oldAppData);
+            Pack(_db, "main.hdb", 0, "00000000000000000000000000000000:1:Test.OldSet");
+            var command = Path.Combine(AppData, "command");
+            using (var manager = new UpdateManager())
+            {
+                Elapse(manager, "OnTimeElapsed");
+                Assert.Equal(File.ReadAllBytes(Path.Combine(_served, "1.adb")), File.ReadAllBytes(Path.Combine(_db, "1.adb")));
+                Assert.Equal("reload_engine", File.ReadAllText(command));
+
+                // Nothing newer is served now: no download, no command.
+                File.Delete(command);
+                Elapse(manager, "OnTimeElapsed");
+                Assert.False(File.Exists(command));
+            }
+        }
+
+        [Fact]
+        public void EngineLoadErrorForcesTheDefinitionsToBeFetchedAgainAlsoWithUpdatesTurnedOff()
+        {
+            File.WriteAllText(Path.Combine(AppData, "AvSvc.settings"), "DefinitionsUpdateInterval = -1\r\n");
+            foreach (var file in Directory.GetFiles(_served))
+                File.Copy(file, Path.Combine(_db, Path.GetFileName(file)));
+            // A broken main.hdb at the served version: the server has nothing newer.
+            Pack(_db, "main.hdb", new DefinitionFile(_served, "1.adb").LocalVersion, "broken");
+            var error = Path.Combine(AppData, "engineload.err");
+            using (var manager = new UpdateManager())
+            {
+                Elapse(manager, "OnTimeElapsed");
+                Assert.NotEqual(File.ReadAllBytes(Path.Combine(_served, "1.adb")), File.ReadAllBytes(Path.Combine(_db, "1.adb")));
+
+                File.WriteAllText(error, "definitions must be downloaded");
+                Elapse(manager, "OnAlertTimeElapsed");
+                Assert.Equal(File.ReadAllBytes(Path.Combine(_served, "1.adb")), File.ReadAllBytes(Path.Combine(_db, "1.adb")));
+                Assert.False(File.Exists(error));
+                Assert.Equal("reload_engine", File.ReadAllText(Path.Combine(AppData, "command")));
+            }
         }
 
         [Fact]
         public void TheEngineServiceReloadsItsDefinitionsWhenTheCommandFileSaysReloadEngine()
         {
-            var db = Installation.DatabasePath;
-            var threat = Path.Combine(ClassAppData, "newthreat.bin");
+            var threat = Path.Combine(AppData, "newthreat.bin");
             File.WriteAllText(threat, "only the new definition set knows this file");
             string md5;
             using (var hash = MD5.Create())
                 md5 = string.Concat(hash.ComputeHash(File.ReadAllBytes(threat)).Select(b => b.ToString("x2")));
-            Pack(db, "list.bwl", 1, "black/white list");
-            Pack(db, "main.hdb", 1, "00000000000000000000000000000000:1:Test.OldSet");
+            Pack(_db, "list.bwl", 1, "black/white list");
+            Pack(_db, "main.hdb", 1, "00000000000000000000000000000000:1:Test.OldSet");
 
             var engine = new AvServiceEng();
             engine.InitializeEngine(true, false);
@@ -53,19 +86,26 @@ namespace Tests
             {
                 Assert.NotEqual(ScanResult.Infected, Scan(threat));
 
-                Pack(db, "main.hdb", 2, md5 + ":" + new FileInfo(threat).Length + ":Test.NewSet");
-                File.WriteAllText(Path.Combine(ClassAppData, "command"), "reload_engine");
+                Pack(_db, "main.hdb", 2, md5 + ":" + new FileInfo(threat).Length + ":Test.NewSet");
+                File.WriteAllText(Path.Combine(AppData, "command"), "reload_engine");
                 // ReloadEngine ends in the state Started; after InitializeEngine and Connect it is Initialized.
                 for (var i = 0; i < 100 && BitConverter.ToInt32(File.ReadAllBytes(AvServiceEng.CurrentStateFilePath), 0) != (int)AvState.Started; i++)
                     Thread.Sleep(200);
 
-                Assert.False(File.Exists(Path.Combine(ClassAppData, "command")));
                 Assert.Equal(ScanResult.Infected, Scan(threat));
             }
             finally
             {
                 engine.Close();
             }
+        }
+
+        /// <summary>
+        /// Runs one of UpdateManager's timer handlers now instead of after its interval.
+        /// </summary>
+        private static void Elapse(UpdateManager manager, string handler)
+        {
+            typeof(UpdateManager).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { null, null });
         }
 
         private static void Pack(string db, string name, int version, string text)

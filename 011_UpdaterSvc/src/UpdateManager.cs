@@ -319,6 +319,8 @@ namespace UpdaterSvc
 		{
 			if(disposing)
 			{
+				_timer.Dispose();
+				_alertTimer.Dispose();
 				_fileWatcher.Dispose();
 				_log.Close();
 			}
