@@ -69,15 +69,32 @@ namespace Tests
         }
 
         [Fact]
+        public void SettingsReadWhileAnotherProcessWritesThemKeepTheUpdateInterval()
+        {
+            // The settings watcher reads AvSvc.settings as soon as a writer has truncated it.
+            var path = Path.Combine(AppData, "AvSvc.settings");
+            File.WriteAllText(path, "");
+            var writer = new Thread(() => { Thread.Sleep(100); File.WriteAllText(path, "DefinitionsUpdateInterval = 5\r\n"); });
+            writer.Start();
+            Assert.Equal(5, new AvOptions().DefinitionsUpdateInterval);
+            writer.Join();
+        }
+
+        [Fact]
         public void TheEngineServiceReloadsItsDefinitionsWhenTheCommandFileSaysReloadEngine()
         {
-            var threat = Path.Combine(AppData, "newthreat.bin");
+            // The engine's command watcher outlives the test: it gets an AppData folder of its own.
+            var appData = EngineTestFolders.NewFolder();
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", appData);
+            var db = Installation.DatabasePath;
+            Directory.CreateDirectory(db);
+            var threat = Path.Combine(appData, "newthreat.bin");
             File.WriteAllText(threat, "only the new definition set knows this file");
             string md5;
             using (var hash = MD5.Create())
                 md5 = string.Concat(hash.ComputeHash(File.ReadAllBytes(threat)).Select(b => b.ToString("x2")));
-            Pack(_db, "list.bwl", 1, "black/white list");
-            Pack(_db, "main.hdb", 1, "00000000000000000000000000000000:1:Test.OldSet");
+            Pack(db, "list.bwl", 1, "black/white list");
+            Pack(db, "main.hdb", 1, "00000000000000000000000000000000:1:Test.OldSet");
 
             var engine = new AvServiceEng();
             engine.InitializeEngine(true, false);
@@ -86,8 +103,8 @@ namespace Tests
             {
                 Assert.NotEqual(ScanResult.Infected, Scan(threat));
 
-                Pack(_db, "main.hdb", 2, md5 + ":" + new FileInfo(threat).Length + ":Test.NewSet");
-                File.WriteAllText(Path.Combine(AppData, "command"), "reload_engine");
+                Pack(db, "main.hdb", 2, md5 + ":" + new FileInfo(threat).Length + ":Test.NewSet");
+                File.WriteAllText(Path.Combine(appData, "command"), "reload_engine");
                 // ReloadEngine ends in the state Started; after InitializeEngine and Connect it is Initialized.
                 for (var i = 0; i < 100 && BitConverter.ToInt32(File.ReadAllBytes(AvServiceEng.CurrentStateFilePath), 0) != (int)AvState.Started; i++)
                     Thread.Sleep(200);

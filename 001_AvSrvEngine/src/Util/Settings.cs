@@ -123,6 +123,8 @@ namespace AvSrvEngine.Util
                     string content = File.ReadAllText(Path);
                     if (string.IsNullOrEmpty(content))
                     {
+                        // Save truncates before it writes: an empty file may be one being written.
+                        if (sleepCount > 1) { Thread.Sleep(200); continue; }
                         return false;
                     }
                     LoadTable(content);
