@@ -9,6 +9,11 @@ namespace AvSrvEngine.Util
     {
         public List<string> FoldersToSkip { get; set; }
 
+        // Mono raises a folder's access errors only while the folder is listed, and lists links to
+        // folders as folders (/usr/bin/X11 points at its own folder): folders are listed at once,
+        // inside the catch, and links to folders are not followed there.
+        static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
         bool _scanWasAborted;
         Action<FileSystemEnumerator, string> _actionToBeTaken;
         Action<Exception> _onErrorAction;
@@ -70,7 +75,7 @@ namespace AvSrvEngine.Util
             {
                 if (string.IsNullOrEmpty(searchPattern))
                 {
-                    return Directory.EnumerateFiles(directory);
+                    return Directory.EnumerateFiles(directory).ToList();
                 }
                 if (searchPattern.Contains('|'))
                 {
@@ -83,7 +88,7 @@ namespace AvSrvEngine.Util
                     }
                     return filenames;
                 }
-                return Directory.EnumerateFiles(directory, searchPattern);
+                return Directory.EnumerateFiles(directory, searchPattern).ToList();
             }
             catch (Exception ex)
             {
@@ -96,7 +101,7 @@ namespace AvSrvEngine.Util
         {
             try
             {
-                return Directory.EnumerateDirectories(directory);
+                return Directory.EnumerateDirectories(directory).Where(d => !IsMono || (File.GetAttributes(d) & FileAttributes.ReparsePoint) == 0).ToList();
             }
             catch (Exception ex)
             {

@@ -54,13 +54,17 @@ namespace Helper
         public static string WillExpireDays { get; set; }
 
         /// <summary>
-        /// Creates the proxy of the engine service and connects it; false when the service cannot
-        /// be reached (the proxy keeps trying on its own timer).
+        /// Creates the proxy of the engine service and connects it: it subscribes to the service's
+        /// callbacks and takes its state. False when the service cannot be reached; the proxy keeps
+        /// trying on its own timer and connects again when the service starts anew. A previous proxy
+        /// is let go first, as the service calls back one subscriber.
         /// </summary>
         public static bool CreateProxy()
         {
             try
             {
+                if (Proxy != null)
+                    Proxy.Dispose();
                 Proxy = new Proxy.AvServiceProxy();
                 return Proxy.Connect();
             }
