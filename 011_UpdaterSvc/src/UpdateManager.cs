@@ -95,7 +95,7 @@ namespace UpdaterSvc
 			try
 			{
 				_configManager = new ConfigManager();
-				_configManager.CreateConfigFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "avupdate.conf"));
+				_configManager.CreateConfigFile(Path.Combine(Installation.ProgramPath, "avupdate.conf"));
 			}
 			catch(Exception e)
 			{
