@@ -95,7 +95,7 @@ namespace UpdaterSvc
 			try
 			{
 				_configManager = new ConfigManager();
-				_configManager.CreateConfigFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "avupdate.conf"));
+				_configManager.CreateConfigFile(Path.Combine(Installation.ProgramPath, "avupdate.conf"));
 			}
 			catch(Exception e)
 			{
@@ -219,16 +219,18 @@ namespace UpdaterSvc
 					_fileWatcher.EnableRaisingEvents = false;
 					options.UpdateDate = DateTime.Now;
 					options.LastUpdateResult = e.IsError ? 
-						UpdateResult.Error : e.IsUpdated ? UpdateResult.Updated : UpdateResult.NotUpdated;
+						UpdateResult.Error : e.IsUpdated ? UpdateResult.Success : UpdateResult.NothingToUpdate;
 					_fileWatcher.EnableRaisingEvents = true;
 				}
 
 				try
 				{
-					// Leaving alert state: the normal interval is restored before the marker is
-					// removed and the alert timer resumes.
+					// Leaving alert state: the normal interval is restored (updates turned off stop
+					// the timer) before the marker is removed and the alert timer resumes.
 					if(File.Exists(ErrUpdatePath))
-						_timer.Interval = (_updateInterval * 60 * 1000);
+						_timer.Interval = (_updateInterval <= 0) ? NoTimerInterval : (_updateInterval * 60 * 1000);
+					if (_timer.Interval == NoTimerInterval)
+						_timer.Stop();
 					File.Delete(ErrUpdatePath);
 					
 					_alertTimer.Start();
@@ -317,6 +319,8 @@ namespace UpdaterSvc
 		{
 			if(disposing)
 			{
+				_timer.Dispose();
+				_alertTimer.Dispose();
 				_fileWatcher.Dispose();
 				_log.Close();
 			}
