@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -41,6 +42,7 @@ namespace AV
         /// </summary>
         static RestoreAttempt AttemptMade;
         static Dictionary<string, ushort> FilesDictionary;
+        static FileStream RestartLock;
 
         /// <summary>
         /// Call this before reading the flags or window properties; until then they keep their
@@ -205,7 +207,11 @@ namespace AV
             // crashes again.
             WriteAttempt(RestoreAttempt.RestartApp);
 
-            Application.Exit();
+            // The main window's Shutdown ends from inside a dialog's loop too (Application.Exit does
+            // not there under Mono); the lock file makes the new copy wait for this one to end.
+            var main = Application.OpenForms.OfType<BaseForm>().FirstOrDefault();
+            if (main != null && !main.InvokeRequired) main.Shutdown(); else Application.Exit();
+            try { RestartLock = new FileStream(Path.Combine(Installation.AppData, "lock"), FileMode.Create, FileAccess.Write, FileShare.None); } catch (IOException) { }
             Process.Start(Application.ExecutablePath, Environment.CommandLine);
         }
 

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using AV;
+using AvSrvEngine;
+using Helper;
+using Xunit;
+
+namespace Tests
+{
+    [Collection(BackofficeStandIn.Collection)]
+    public class CrashReportTests : ProductTestEnv
+    {
+        private readonly string _reports;
+
+        public CrashReportTests(BackofficeStandIn backoffice)
+        {
+            _reports = Path.Combine(backoffice.DataFolder, "reports");
+        }
+
+        [Fact]
+        public void ACrashIsReportedWithItsLogsUnderOneId()
+        {
+            string mark = Guid.NewGuid().ToString("N");
+            Logger.AppendLine("before the crash " + mark, "CrashReportTests");
+            Exception crash;
+            try
+            {
+                try { throw new IOException("disk gone " + mark); }
+                catch (Exception inner) { throw new InvalidOperationException("scan failed " + mark, inner); }
+            }
+            catch (Exception e) { crash = e; }
+
+            CrashManager.SendBugReport(crash);
+
+            // The report posted to BugReportLink: the exception, its inner exceptions by number, the stack.
+            var report = Directory.GetFiles(_reports, "*.txt").Select(f => Form(File.ReadAllText(f)))
+                .Single(f => f["Text"].Contains("scan failed " + mark));
+            Assert.Equal("Crash", report["stats"]);
+            Assert.Contains("Type #0 System.IO.IOException", report["Text"]);
+            Assert.Contains("Message #0: disk gone " + mark, report["Text"]);
+            Assert.Contains("StackTrace:", report["Text"]);
+            // AP_Control uploads the logs under the report's id.
+            string log = Path.Combine(_reports, report["Id"], "Log.txt");
+            for (int i = 0; i < 200 && !File.Exists(log); i++)
+                Thread.Sleep(100);
+            Assert.Contains("before the crash " + mark, File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void AGuiThatFailsRestartsOnceThenExits()
+        {
+            // Made-up data: a settings value the window cannot read, and the engine service's status
+            // file, so that the start does not wait for a service.
+            File.WriteAllText(Path.Combine(AppData, "AvSvc.settings"), "ApEnabled = maybe");
+            File.WriteAllText(AvServiceEng.StatusFilePath, string.Empty);
+            string log = Path.Combine(AppData, "Log.txt");
+            Func<string, int> count = text => File.ReadAllText(log).Split(new[] { text }, StringSplitOptions.None).Length - 1;
+
+            var gui = typeof(BaseForm).Assembly.Location;
+            using (var p = Process.Start(new ProcessStartInfo("mono", "\"" + gui + "\" nosplash") { UseShellExecute = false }))
+                Assert.True(p.WaitForExit(60000));
+            // The restarted copy fails too, reports, and ends (it holds AppData/instance while it runs).
+            for (int i = 0; i < 600 && !(File.Exists(log) && count("UNHANDLED EXCEPTION") == 2 && InstanceFree()); i++)
+                Thread.Sleep(100);
+            Thread.Sleep(3000);
+
+            Assert.Equal(2, count("STARTED WITH ARGUMENTS"));
+            Assert.Equal(1, count("Restarting application..."));
+            Assert.Equal(2, Directory.GetFiles(_reports, "*.txt").Count(f => Form(File.ReadAllText(f))["Text"].Contains("get_ApEnabled")));
+        }
+
+        private bool InstanceFree()
+        {
+            try
+            {
+                using (var f = new FileStream(Path.Combine(AppData, "instance"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                    f.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
+
+        private static System.Collections.Generic.Dictionary<string, string> Form(string body)
+        {
+            return body.Split('&').Select(p => p.Split(new[] { '=' }, 2))
+                .ToDictionary(p => p[0], p => WebUtility.UrlDecode(p.Length > 1 ? p[1] : ""));
+        }
+    }
+}
