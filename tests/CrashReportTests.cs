@@ -6,7 +6,6 @@ using System.Net;
 using System.Threading;
 using AV;
 using AvSrvEngine;
-using Helper;
 using Xunit;
 
 namespace Tests
@@ -22,10 +21,9 @@ namespace Tests
         }
 
         [Fact]
-        public void ACrashIsReportedWithItsLogsUnderOneId()
+        public void ACrashReportTellsTheExceptionItsInnerExceptionsAndTheStack()
         {
             string mark = Guid.NewGuid().ToString("N");
-            Logger.AppendLine("before the crash " + mark, "CrashReportTests");
             Exception crash;
             try
             {
@@ -36,18 +34,11 @@ namespace Tests
 
             CrashManager.SendBugReport(crash);
 
-            // The report posted to BugReportLink: the exception, its inner exceptions by number, the stack.
-            var report = Directory.GetFiles(_reports, "*.txt").Select(f => Form(File.ReadAllText(f)))
-                .Single(f => f["Text"].Contains("scan failed " + mark));
+            var report = Reports().Single(f => f["Text"].Contains("scan failed " + mark));
             Assert.Equal("Crash", report["stats"]);
             Assert.Contains("Type #0 System.IO.IOException", report["Text"]);
             Assert.Contains("Message #0: disk gone " + mark, report["Text"]);
             Assert.Contains("StackTrace:", report["Text"]);
-            // AP_Control uploads the logs under the report's id.
-            string log = Path.Combine(_reports, report["Id"], "Log.txt");
-            for (int i = 0; i < 200 && !File.Exists(log); i++)
-                Thread.Sleep(100);
-            Assert.Contains("before the crash " + mark, File.ReadAllText(log));
         }
 
         [Fact]
@@ -70,7 +61,12 @@ namespace Tests
 
             Assert.Equal(2, count("STARTED WITH ARGUMENTS"));
             Assert.Equal(1, count("Restarting application..."));
-            Assert.Equal(2, Directory.GetFiles(_reports, "*.txt").Count(f => Form(File.ReadAllText(f))["Text"].Contains("get_ApEnabled")));
+            // Each failure is reported, and AP_Control uploads the logs under the report's id.
+            var ids = Reports().Where(f => f["Text"].Contains("get_ApEnabled")).Select(f => Path.Combine(_reports, f["Id"], "Log.txt")).ToList();
+            Assert.Equal(2, ids.Count);
+            for (int i = 0; i < 100 && !ids.All(File.Exists); i++)
+                Thread.Sleep(100);
+            Assert.All(ids, l => Assert.Contains("UNHANDLED EXCEPTION", File.ReadAllText(l)));
         }
 
         private bool InstanceFree()
@@ -87,10 +83,11 @@ namespace Tests
             }
         }
 
-        private static System.Collections.Generic.Dictionary<string, string> Form(string body)
+        // The reports posted to BugReportLink, each a form: stats, Id, Text...
+        private System.Collections.Generic.IEnumerable<System.Collections.Generic.Dictionary<string, string>> Reports()
         {
-            return body.Split('&').Select(p => p.Split(new[] { '=' }, 2))
-                .ToDictionary(p => p[0], p => WebUtility.UrlDecode(p.Length > 1 ? p[1] : ""));
+            return Directory.GetFiles(_reports, "*.txt").Select(f => File.ReadAllText(f).Split('&').Select(p => p.Split(new[] { '=' }, 2))
+                .ToDictionary(p => p[0], p => WebUtility.UrlDecode(p.Length > 1 ? p[1] : "")));
         }
     }
 }
