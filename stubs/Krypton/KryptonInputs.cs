@@ -112,7 +112,8 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public decimal Value { get { return _box.Value; } set { _box.Value = value; } }
         public decimal Maximum { get { return _box.Maximum; } set { _box.Maximum = value; } }
-        public HorizontalAlignment TextAlign { get { return _box.TextAlign; } set { _box.TextAlign = value; } }
+        // Kept, not handed on: Mono's NumericUpDown draws no text at all once it is right-aligned.
+        public HorizontalAlignment TextAlign { get; set; }
 
         protected override void OnPaint(PaintEventArgs e) { _host.Paint(e.Graphics); }
     }

@@ -388,12 +388,12 @@ namespace Helper.Proxy
 			{
 				try
 				{
-					_ServiceEng.UpdateAlwaysAllowed(string.Empty);
+					_ServiceEng.UpdateAlwaysAllowed(AlwaysAllowed.Name);
 				}
 				catch
 				{
 					if (Connect())
-						_ServiceEng.UpdateAlwaysAllowed(string.Empty);
+						_ServiceEng.UpdateAlwaysAllowed(AlwaysAllowed.Name);
 				}
 
 				return;
