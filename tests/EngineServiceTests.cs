@@ -55,7 +55,7 @@ namespace Tests
     }
 
     [Collection(BackofficeStandIn.Collection)]
-    public class EngineServiceTests : IClassFixture<EngineServiceHost>, IDisposable
+    public partial class EngineServiceTests : IClassFixture<EngineServiceHost>, IDisposable
     {
         private const string Eicar = @"X5O!P%@AP[4\PZX54(P^)7CC)7}$EICAR-STANDARD-ANTIVIRUS-TEST-FILE!$H+H*";
 
@@ -163,6 +163,9 @@ namespace Tests
             _proxy.UpdateAlwaysAllowed(new List<ExcludedItem> { new ExcludedItem(allowed, AlwaysAllowedType.Path) });
             int preScans;
             Assert.Equal(new[] { other }, Scan(out preScans).Select(f => f.FileDetails.Name));
+            // Deleting the last item sends an empty list: the service's list is cleared.
+            _proxy.UpdateAlwaysAllowed(new List<ExcludedItem>());
+            Assert.Equal(2, Scan(out preScans).Count);
         }
 
         [Fact]

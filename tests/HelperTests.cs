@@ -99,6 +99,8 @@ namespace Tests
             Assert.Equal(ScanTypes.Custom, task.ScanType.ScanToPerform);
             Assert.Equal(new[] { "/data" }, task.ScanType.Folders);
             Assert.Equal(guid, task.Guid);
+            Assert.Equal("/minimize scheduler custom " + guid, task.Arguments);
+            Assert.Equal(Path.Combine(Setup.Installation.ProgramPath, "ShieldAntivirus.exe"), task.RunPath);
             Assert.True(task.Enabled && task.Monday && task.Friday && !task.Sunday);
             Assert.Equal(start, task.StartDt);
             Assert.False(File.Exists(orphan));
