@@ -188,7 +188,16 @@ namespace Bo
       TripleDESCryptoServiceProvider cryptoServiceProvider = new TripleDESCryptoServiceProvider();
       try
       {
-        cryptoServiceProvider.Key = new PasswordDeriveBytes(bytes1, bytes2).CryptDeriveKey("TripleDES", "SHA1", 192, cryptoServiceProvider.IV);
+        PasswordDeriveBytes passwordDeriveBytes = new PasswordDeriveBytes(bytes1, bytes2);
+        try
+        {
+          cryptoServiceProvider.Key = passwordDeriveBytes.CryptDeriveKey("TripleDES", "SHA1", 192, cryptoServiceProvider.IV);
+        }
+        catch (NotSupportedException)
+        {
+          // Mono has no CryptoAPI key derivation: the key's own derived bytes (salted with the MAC) stand in.
+          cryptoServiceProvider.Key = passwordDeriveBytes.GetBytes(24);
+        }
         return cryptoServiceProvider.Key;
       }
       catch

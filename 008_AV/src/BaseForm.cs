@@ -266,6 +266,7 @@ namespace AV
             DimAll();
             using (var popup = new popSettings(_pages[CurrentPage], this))
                 popup.ShowDialog();
+            CurrentSettingsDialog = null;
             UnDimAll();
         }
 
@@ -309,6 +310,10 @@ namespace AV
                 StartScheduledScan(_args[i + 1], _args[i + 2]);
             if (_args.Contains("showregisterscreen"))
                 ShowRegister();
+            // A first run with the trial on asks for the e-mail address to start the trial with.
+            if (Global.IsFirstRun && Global.Trialenabled)
+                using (var mail = new popSendMail())
+                    mail.ShowDialog();
         }
 
         /// <summary>
@@ -695,6 +700,13 @@ namespace AV
         private void ShowFound(FileStatusData data)
         {
             data.MalwareInfo.Message = MalwareData.GetDescription(data.MalwareInfo.Type);
+            // "Automatically take action" of the settings: the chosen action is taken without asking.
+            if (Global.Settings.AutomaticAction && Global.Proxy != null)
+            {
+                data.Action = Global.Settings.CleanAction;
+                Global.Proxy.CleanFile(data);
+                return;
+            }
             using (var popup = new PopFound { TopMost = true })
             {
                 popup.SetData(data, this);

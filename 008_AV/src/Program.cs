@@ -150,53 +150,7 @@ namespace AV
 
                 new Backoffice(null, true);
 
-                string info = "";
-                Global.IsRegistered = Bo.Registration.CheckIfRegistered(out info);
-
-                if (Global.IsRegistered)
-                {
-                    Global.ExpirationDate = Bo.Registration.ExpirationDate();
-                }
-                else
-                {
-                    Global.FirstRunDate = Helper.Helper.FirstRunDate();
-
-                    Logger.AppendLine(string.Format("FIRST RUN DATE: {0}", Global.FirstRunDate), "Program.Main");
-
-                    if (Global.IsFirstRun)
-                    {
-                        Logger.AppendLine("FIRST RUN, ADDING DATA", "Program.Program");
-                        Helper.Helper.AddTrial(DateTime.Now);
-                    }
-                }
-
-                Logger.AppendLine(string.Format("IS REGISTERED: {0}", Global.IsRegistered), "Program.Program");
-
-                int trialsSoFar = Helper.Helper.TrialDays();
-                var lastRun = Helper.Helper.LastRunTime();
-
-                Logger.AppendLine(string.Format("TRIAL DAYS SO FAR: {0}", trialsSoFar), "Program.Program");
-                Logger.AppendLine(string.Format("LAST RUN: {0}", lastRun), "Program.Program");
-
-                // The trial counts as expired if TrialDays returns -1, if the clock is earlier
-                // than the recorded last run, or if no last run is recorded. The last run time is
-                // written only when these checks pass.
-                if (trialsSoFar == -1 || DateTime.Now < lastRun || lastRun == DateTime.MinValue)
-                {
-                    // This logs the value held before it is overwritten below.
-                    Logger.AppendLine(string.Format("TRIAL EXPIRED FIRST CHANCE: {0}", Global.TrialExpired),
-                        "Program.Program");
-                    Global.TrialExpired = true;
-                }
-                else
-                {
-                    // The trial expires once the days used reach the allowed days; with 30
-                    // allowed, day 30 is expired.
-                    Global.TrialExpired = Global.TrialWillLastDays <= trialsSoFar;
-                    Helper.Helper.WriteLastRunTime();
-                }
-
-                Logger.AppendLine(string.Format("TRIAL EXPIRED SECOND CHANCE: {0}", Global.TrialExpired), "Program.Program");
+                CheckLicence();
 
                 Logger.AppendLine("INSTANTIATE BASE", "Program.Program");
 
@@ -271,6 +225,63 @@ namespace AV
                 
             }
         }
+
+        /// <summary>
+        /// The licence and trial state: registered by the back office, or else the trial from the
+        /// first run recorded here (a first run records it) against the trial length of the online
+        /// configuration.
+        /// </summary>
+        private static void CheckLicence()
+        {
+            string info = "";
+            Global.IsRegistered = Bo.Registration.CheckIfRegistered(out info);
+
+            if (Global.IsRegistered)
+            {
+                Global.ExpirationDate = Bo.Registration.ExpirationDate();
+            }
+            else
+            {
+                Global.FirstRunDate = Helper.Helper.FirstRunDate();
+
+                Logger.AppendLine(string.Format("FIRST RUN DATE: {0}", Global.FirstRunDate), "Program.Main");
+
+                if (Global.IsFirstRun)
+                {
+                    Logger.AppendLine("FIRST RUN, ADDING DATA", "Program.Program");
+                    Helper.Helper.AddTrial(DateTime.Now);
+                }
+            }
+
+            Logger.AppendLine(string.Format("IS REGISTERED: {0}", Global.IsRegistered), "Program.Program");
+
+            int trialsSoFar = Helper.Helper.TrialDays();
+            var lastRun = Helper.Helper.LastRunTime();
+
+            Logger.AppendLine(string.Format("TRIAL DAYS SO FAR: {0}", trialsSoFar), "Program.Program");
+            Logger.AppendLine(string.Format("LAST RUN: {0}", lastRun), "Program.Program");
+
+            // The trial counts as expired if TrialDays returns -1, if the clock is earlier
+            // than the recorded last run, or if no last run is recorded. The last run time is
+            // written only when these checks pass.
+            if (trialsSoFar == -1 || DateTime.Now < lastRun || lastRun == DateTime.MinValue)
+            {
+                // This logs the value held before it is overwritten below.
+                Logger.AppendLine(string.Format("TRIAL EXPIRED FIRST CHANCE: {0}", Global.TrialExpired),
+                    "Program.Program");
+                Global.TrialExpired = true;
+            }
+            else
+            {
+                // The trial expires once the days used reach the allowed days; with 30
+                // allowed, day 30 is expired.
+                Global.TrialExpired = Global.TrialWillLastDays <= trialsSoFar;
+                Helper.Helper.WriteLastRunTime();
+            }
+
+            Logger.AppendLine(string.Format("TRIAL EXPIRED SECOND CHANCE: {0}", Global.TrialExpired), "Program.Program");
+        }
+
         // gets agrs from registry and checks for delay settings
         private static int CheckForStartDelay()
         {

@@ -258,15 +258,17 @@ namespace AV
         public bool RegisterCopy(string validkey)
         {
             // The stored hash binds the key to this machine's MAC address. The key and hash go
-            // both to the registry and to the files "1" and "2" in AppData. The return value comes
-            // from EnableKey alone.
+            // both to the registry and to the files "EXISTS" and "hash.dat" in AppData, where
+            // Registration.CheckIfRegistered reads them. The return value, and the licence answer
+            // kept for when the back office cannot be reached, come from EnableKey alone.
             var macAddress = Helper.Helper.GetMacAddress();
             var hash = Registration.CreateHash(validkey, macAddress);
 
             SaveRegisterKey(validkey);
             SaveRegisterHash(Registration.ByteArrToString(hash));
-            Helper.Helper.SaveRegistrationOffline(true);
-            return Registration.EnableKey(validkey, false);
+            var enabled = Registration.EnableKey(validkey, false);
+            Helper.Helper.SaveRegistrationOffline(enabled);
+            return enabled;
         }
 
         public static void SaveRegisterHash(String hash)
@@ -280,7 +282,7 @@ namespace AV
             }
 
             // StreamWriter overwrites any earlier file.
-            using (StreamWriter outfile = new StreamWriter(Path.Combine(Helper.Helper.AppData, "2")))
+            using (StreamWriter outfile = new StreamWriter(Path.Combine(Helper.Helper.AppData, "hash.dat")))
             {
                 outfile.Write(hash);
             }
@@ -295,7 +297,7 @@ namespace AV
                 key.Close();
             }
 
-            using (StreamWriter outfile = new StreamWriter(Path.Combine(Helper.Helper.AppData, "1")))
+            using (StreamWriter outfile = new StreamWriter(Path.Combine(Helper.Helper.AppData, "EXISTS")))
             {
                 outfile.Write(validkey);
             }

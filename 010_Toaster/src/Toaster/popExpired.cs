@@ -15,7 +15,6 @@ using System.Resources;
 using Toaster.Buttons;
 using Toaster.Translation;
 using AV;
-using AV.ListControls;
 using ComponentFactory.Krypton.Toolkit;
 using Microsoft.Win32;
 using Setup;
@@ -38,7 +37,7 @@ namespace Toaster
 		private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel lbDont;
 		private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel kryptonWrapLabel1;
 		
-		private RedRegister btnBuyNow;
+		private AV.Buttons.RedRegister btnBuyNow;
 		private KryptonWrapLabel lbLabelName;
 		private CloseMin btnCloseX;
 		private KryptonWrapLabel lbLink;
@@ -161,7 +160,7 @@ namespace Toaster
             this.lbThreatBlocked = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             this.lbNoScans = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             this.btnCloseX = new Toaster.Buttons.CloseMin();
-            this.btnBuyNow = new Toaster.Buttons.RedRegister();
+            this.btnBuyNow = new AV.Buttons.RedRegister();
             this.tfpPhone = new AV.TransparentFlowPanel();
             this.pbPhone = new System.Windows.Forms.PictureBox();
             this.kryptonWrapLabel2 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
