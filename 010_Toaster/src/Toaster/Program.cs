@@ -25,7 +25,7 @@ namespace Toaster
 
             if (args.Length == 4 && args[0] == "pushpopup")
             {
-                var popup = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen, AutoSize = true, TopMost = true };
+                var popup = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.CenterScreen, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, TopMost = true };
                 var image = new PictureBox { ImageLocation = args[2], SizeMode = PictureBoxSizeMode.AutoSize, Cursor = Cursors.Hand };
                 image.Click += (s, e) => { Helper.Helper.GotoWeb(args[3]); popup.Close(); };
                 popup.Controls.Add(image);
