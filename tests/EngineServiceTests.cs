@@ -21,6 +21,7 @@ namespace Tests
     public sealed class EngineServiceHost : IDisposable
     {
         public readonly string AppData;
+        private readonly string _oldAppData = Environment.GetEnvironmentVariable("SHIELD_APPDATA");
         private readonly AvServiceEng _engine = new AvServiceEng();
 
         public EngineServiceHost()
@@ -51,6 +52,7 @@ namespace Tests
             Global.Proxy.Dispose();
             Global.Proxy = null;
             _engine.Close();
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", _oldAppData);
         }
     }
 
@@ -163,6 +165,10 @@ namespace Tests
             _proxy.UpdateAlwaysAllowed(new List<ExcludedItem> { new ExcludedItem(allowed, AlwaysAllowedType.Path) });
             int preScans;
             Assert.Equal(new[] { other }, Scan(out preScans).Select(f => f.FileDetails.Name));
+            // The list goes: no file, and the service reloads it empty.
+            File.Delete(Path.Combine(Engine.QuarantineFolder, AlwaysAllowed.Name));
+            _proxy.UpdateAlwaysAllowed(new List<ExcludedItem>());
+            _proxy.GetDefinitionsVersion();
         }
 
         [Fact]

@@ -50,10 +50,11 @@ namespace AV
 			Global.Proxy.ResetEvents();
 			Global.Proxy.ReportProgress += Proxy_OnReportProgress;
 
+			// c_lock first: the service deletes it when it is done, and a service done before it
+			// was written would leave it for ever.
+			File.WriteAllText(AvServiceEng.CleanLockFilePath, "");
 			Global.Proxy.Clean();
 			Init();
-
-			File.WriteAllText(AvServiceEng.CleanLockFilePath, "");
 
 			// Polls every 100 ms off the UI thread, with no timeout; completion runs only once the
 			// lock file is deleted.
