@@ -12,8 +12,10 @@ namespace Tests
     /// </summary>
     public abstract class ProductTestEnv : IDisposable
     {
-        private readonly string _oldAppData = Environment.GetEnvironmentVariable("SHIELD_APPDATA");
+        // AppData first: EngineTestFolders sets the run's SHIELD_APPDATA, which Dispose puts back (not an
+        // unset one, which is the machine's product folder).
         protected readonly string AppData = Path.Combine(EngineTestFolders.AppData, "product");
+        private readonly string _oldAppData = Environment.GetEnvironmentVariable("SHIELD_APPDATA");
 
         protected ProductTestEnv()
         {
