@@ -21,6 +21,7 @@ namespace Tests
     public sealed class EngineServiceHost : IDisposable
     {
         public readonly string AppData;
+        private readonly string _oldAppData = Environment.GetEnvironmentVariable("SHIELD_APPDATA");
         private readonly AvServiceEng _engine = new AvServiceEng();
 
         public EngineServiceHost()
@@ -51,6 +52,7 @@ namespace Tests
             Global.Proxy.Dispose();
             Global.Proxy = null;
             _engine.Close();
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", _oldAppData);
         }
     }
 
