@@ -21,6 +21,7 @@ namespace Tests
     public sealed class EngineServiceHost : IDisposable
     {
         public readonly string AppData;
+        private readonly string _oldAppData = Environment.GetEnvironmentVariable("SHIELD_APPDATA");
         private readonly AvServiceEng _engine = new AvServiceEng();
 
         public EngineServiceHost()
@@ -51,11 +52,12 @@ namespace Tests
             Global.Proxy.Dispose();
             Global.Proxy = null;
             _engine.Close();
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", _oldAppData);
         }
     }
 
     [Collection(BackofficeStandIn.Collection)]
-    public class EngineServiceTests : IClassFixture<EngineServiceHost>, IDisposable
+    public partial class EngineServiceTests : IClassFixture<EngineServiceHost>, IDisposable
     {
         private const string Eicar = @"X5O!P%@AP[4\PZX54(P^)7CC)7}$EICAR-STANDARD-ANTIVIRUS-TEST-FILE!$H+H*";
 
@@ -163,6 +165,9 @@ namespace Tests
             _proxy.UpdateAlwaysAllowed(new List<ExcludedItem> { new ExcludedItem(allowed, AlwaysAllowedType.Path) });
             int preScans;
             Assert.Equal(new[] { other }, Scan(out preScans).Select(f => f.FileDetails.Name));
+            // Deleting the last item sends an empty list: the service's list is cleared.
+            _proxy.UpdateAlwaysAllowed(new List<ExcludedItem>());
+            Assert.Equal(2, Scan(out preScans).Count);
         }
 
         [Fact]
