@@ -386,8 +386,8 @@ namespace AV
                 }
             }
 
-            //for Windows 64 bit
-            if (Helper.Helper.Is64BitOS && hive == HKLM)
+            //for Windows 64 bit (elsewhere the registry has one view, already read above)
+            if (Helper.Helper.Is64BitOS && hive == HKLM && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 using (RegistryKey reg = RegistryKey.OpenBaseKey(registryHive, RegistryView.Registry64))
                 {
@@ -438,6 +438,9 @@ namespace AV
                 string folderPath = type == StartupCurrentUser
                                         ? Environment.GetFolderPath(Environment.SpecialFolder.Startup)
                                         : Environment.GetFolderPath(Environment.SpecialFolder.CommonStartup);
+                // Mono knows no start-up folders: the Windows layout below the application-data folder stands in.
+                if (folderPath.Length == 0)
+                    folderPath = Path.Combine(Environment.GetFolderPath(type == StartupCurrentUser ? Environment.SpecialFolder.ApplicationData : Environment.SpecialFolder.CommonApplicationData), "Microsoft", "Windows", "Start Menu", "Programs", "Startup");
                 foreach (string element in Directory.GetFiles(folderPath, "*.*"))
                 {
                     try

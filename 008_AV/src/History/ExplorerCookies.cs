@@ -14,7 +14,7 @@ namespace AV.History
 
         protected override void Find()
         {
-            FindFiles(Environment.GetFolderPath(Environment.SpecialFolder.Cookies));
+            FindFiles(KnownFolder(Environment.SpecialFolder.Cookies, Environment.SpecialFolder.LocalApplicationData, "Microsoft", "Windows", "INetCookies"));
         }
     }
 }

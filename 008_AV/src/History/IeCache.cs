@@ -14,7 +14,7 @@ namespace AV.History
 
         protected override void Find()
         {
-            FindFiles(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache));
+            FindFiles(KnownFolder(Environment.SpecialFolder.InternetCache, Environment.SpecialFolder.LocalApplicationData, "Microsoft", "Windows", "INetCache"));
         }
     }
 }

@@ -14,7 +14,7 @@ namespace AV.History
 
         protected override void Find()
         {
-            FindFiles(Environment.GetFolderPath(Environment.SpecialFolder.Recent));
+            FindFiles(KnownFolder(Environment.SpecialFolder.Recent, Environment.SpecialFolder.ApplicationData, "Microsoft", "Windows", "Recent"));
         }
     }
 }

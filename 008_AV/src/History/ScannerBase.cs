@@ -82,6 +82,16 @@ namespace AV.History
         }
 
         /// <summary>
+        /// The folder the system knows as folder; where it knows none (Mono), the folder that holds it
+        /// on Windows: the folder below parent named by the rest, e.g. ApplicationData\Microsoft\Windows\Recent.
+        /// </summary>
+        protected static string KnownFolder(Environment.SpecialFolder folder, Environment.SpecialFolder parent, params string[] below)
+        {
+            string path = Environment.GetFolderPath(folder);
+            return path.Length > 0 ? path : Path.Combine(Environment.GetFolderPath(parent), Path.Combine(below));
+        }
+
+        /// <summary>
         /// Adds the files of each folder and its subfolders. A folder that is unknown on this
         /// system (empty path), missing or unreadable adds nothing.
         /// </summary>
