@@ -11,19 +11,20 @@ namespace AV
     public static class Window
     {
         /// <summary>
-        /// Drags the window while the left button stays down; x and y are the grab point inside it,
-        /// which keeps its place under the cursor. Called from MouseDown or MouseMove: with the
-        /// button up nothing moves.
+        /// Drags the window while the left button stays down, keeping the grabbed point under the
+        /// cursor. x and y are relative to the control that was hit, which is not always the
+        /// window, so the grab point comes from the cursor. With the button up nothing moves.
         /// </summary>
         public static void Move(IntPtr handle, int x, int y)
         {
             var form = Control.FromHandle(handle) as Form;
             if (form == null || Control.MouseButtons != MouseButtons.Left)
                 return;
+            var grab = new Point(Cursor.Position.X - form.Left, Cursor.Position.Y - form.Top);
             while (Control.MouseButtons == MouseButtons.Left && !form.IsDisposed)
             {
                 var p = Cursor.Position;
-                form.Location = new Point(p.X - x, p.Y - y);
+                form.Location = new Point(p.X - grab.X, p.Y - grab.Y);
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
