@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using AV;
-using AvSrvEngine;
 using Xunit;
 
 namespace Tests
@@ -47,7 +46,8 @@ namespace Tests
             // Made-up data: a settings value the window cannot read, and the engine service's status
             // file, so that the start does not wait for a service.
             File.WriteAllText(Path.Combine(AppData, "AvSvc.settings"), "ApEnabled = maybe");
-            File.WriteAllText(AvServiceEng.StatusFilePath, string.Empty);
+            // (AvServiceEng's own path may be another test's folder: it is fixed at its first use.)
+            File.WriteAllText(Path.Combine(AppData, "avstate.bin"), string.Empty);
             string log = Path.Combine(AppData, "Log.txt");
             Func<string, int> count = text => File.ReadAllText(log).Split(new[] { text }, StringSplitOptions.None).Length - 1;
 
