@@ -43,6 +43,9 @@ namespace Tests
             DefinitionFile.Repack(db, "list.bwl", "4.adb@0");
 
             _engine.InitializeEngine(false, false);
+            // An engine another test closed leaves its closed status file in the static field, and Connect makes
+            // avstate.bin only when that is empty: without avstate.bin the proxy reconnects every 5 s, dropping callbacks.
+            typeof(AvServiceEng).GetField("StatusFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             _engine.Connect();
             Assert.True(Global.CreateProxy());
         }
