@@ -105,8 +105,9 @@ namespace Tests
 
                 Pack(db, "main.hdb", 2, md5 + ":" + new FileInfo(threat).Length + ":Test.NewSet");
                 File.WriteAllText(Path.Combine(appData, "command"), "reload_engine");
-                // ReloadEngine ends in the state Started; after InitializeEngine and Connect it is Initialized.
-                for (var i = 0; i < 100 && BitConverter.ToInt32(File.ReadAllBytes(AvServiceEng.CurrentStateFilePath), 0) != (int)AvState.Started; i++)
+                // ReloadEngine ends in the state Started; after InitializeEngine and Connect it is Initialized
+                // (the file is empty for a moment each time the service writes it).
+                for (var i = 0; i < 100 && !File.ReadAllBytes(AvServiceEng.CurrentStateFilePath).SequenceEqual(BitConverter.GetBytes((int)AvState.Started)); i++)
                     Thread.Sleep(200);
 
                 Assert.Equal(ScanResult.Infected, Scan(threat));
