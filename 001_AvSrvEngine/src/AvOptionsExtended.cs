@@ -14,7 +14,7 @@ namespace AvSrvEngine
             var settings = new Settings();
 
             settings.Add("DatabaseVersion", 0);
-            settings.Add("TempDirectory", System.IO.Path.Combine(Environment.SystemDirectory == "" ? System.IO.Path.GetTempPath() : Directory.GetDirectoryRoot(Environment.SystemDirectory), "av_temp"));
+            settings.Add("TempDirectory", Engine.DefaultTempFolder);
             settings.Add("ScanAllFiles", true);
             settings.Add("Extensions", new Extensions());
             settings.Add("QuarantineDirectory", Engine.QuarantineFolder);

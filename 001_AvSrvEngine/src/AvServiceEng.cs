@@ -77,7 +77,7 @@ namespace AvSrvEngine
 		private static string[] DownloadFolders;
 
 		private static readonly bool IsXP = Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor < 3;
-		private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+		internal static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
 		private static DateTime LastPreScanReport;
 
 

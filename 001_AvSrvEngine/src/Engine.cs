@@ -69,9 +69,9 @@ namespace AvSrvEngine
             else
             {
                 // When the configured directory does not exist, an av_temp folder is used at the
-                // root of the system drive (in the temp folder under Mono, which has no system
-                // directory). If creating it fails, the engine's temp directory is left unchanged.
-                string tempDir = Path.Combine(Environment.SystemDirectory == "" ? Path.GetTempPath() : Directory.GetDirectoryRoot(Environment.SystemDirectory), "av_temp");
+                // root of the system drive. If creating it fails, the engine's temp directory is
+                // left unchanged.
+                string tempDir = DefaultTempFolder;
 
                 try
                 {
@@ -209,6 +209,15 @@ namespace AvSrvEngine
                     Directory.CreateDirectory(Installation.AppData);
                 return Installation.AppData;
             }
+        }
+
+        /// <summary>
+        /// The av_temp folder at the root of the system drive; in the temp folder under Mono, which
+        /// has no system directory.
+        /// </summary>
+        public static string DefaultTempFolder
+        {
+            get { return Path.Combine(Environment.SystemDirectory == "" ? Path.GetTempPath() : Directory.GetDirectoryRoot(Environment.SystemDirectory), "av_temp"); }
         }
 
         public static string QuarantineFolder

@@ -9,11 +9,6 @@ namespace AvSrvEngine.Util
     {
         public List<string> FoldersToSkip { get; set; }
 
-        // Mono raises a folder's access errors only while the folder is listed, and lists links to
-        // folders as folders (/usr/bin/X11 points at its own folder): folders are listed at once,
-        // inside the catch, and links to folders are not followed there.
-        static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
-
         bool _scanWasAborted;
         Action<FileSystemEnumerator, string> _actionToBeTaken;
         Action<Exception> _onErrorAction;
@@ -69,6 +64,9 @@ namespace AvSrvEngine.Util
             }
         }
         
+        // Mono raises a folder's access errors only while the folder is listed, and lists links to
+        // folders as folders (/usr/bin/X11 points at its own folder): folders are listed at once,
+        // inside the catch, and links to folders are not followed there.
         private IEnumerable<string> TryGetFiles(string directory, string searchPattern)
         {
             try
@@ -101,7 +99,7 @@ namespace AvSrvEngine.Util
         {
             try
             {
-                return Directory.EnumerateDirectories(directory).Where(d => !IsMono || (File.GetAttributes(d) & FileAttributes.ReparsePoint) == 0).ToList();
+                return Directory.EnumerateDirectories(directory).Where(d => !AvServiceEng.IsMono || (File.GetAttributes(d) & FileAttributes.ReparsePoint) == 0).ToList();
             }
             catch (Exception ex)
             {
