@@ -39,7 +39,6 @@ namespace AV
         private bool _clickHandlersEnabled = true;
         private bool _started;
         private bool _exiting;
-        private FileStream _restartLock;
 
         static BaseForm()
         {
@@ -404,7 +403,7 @@ namespace AV
                 try
                 {
                     File.WriteAllText(Path.Combine(Installation.AppData, "wndstate"), string.Format("{0};{1}", !Visible, ShowInTaskbar));
-                    _restartLock = new FileStream(Path.Combine(Helper.Helper.AppData, "lock"), FileMode.Create, FileAccess.Write, FileShare.None);
+                    Program.HoldLockForRestart();
                     Process.Start(Application.ExecutablePath, "nosplash");
                 }
                 catch (Exception ex)

@@ -42,7 +42,6 @@ namespace AV
         /// </summary>
         static RestoreAttempt AttemptMade;
         static Dictionary<string, ushort> FilesDictionary;
-        static FileStream RestartLock;
 
         /// <summary>
         /// Call this before reading the flags or window properties; until then they keep their
@@ -211,7 +210,7 @@ namespace AV
             // not there under Mono); the lock file makes the new copy wait for this one to end.
             var main = Application.OpenForms.OfType<BaseForm>().FirstOrDefault();
             if (main != null && !main.InvokeRequired) main.Shutdown(); else Application.Exit();
-            try { RestartLock = new FileStream(Path.Combine(Installation.AppData, "lock"), FileMode.Create, FileAccess.Write, FileShare.None); } catch (IOException) { }
+            try { Program.HoldLockForRestart(); } catch (IOException) { }
             Process.Start(Application.ExecutablePath, Environment.CommandLine);
         }
 

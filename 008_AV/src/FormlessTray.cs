@@ -132,38 +132,24 @@ namespace AV
             _baseFrm.PgScan.btnScanNow_BtnClick(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The Overview page's update button, over the window brought forward.
+        /// </summary>
         private void OnUpdateClick(object sender, EventArgs e)
         {
             _baseFrm.SetWindowMinimized(false, true);
-            if (!Global.IsRegistered && Global.TrialExpired)
-            {
-                _baseFrm.ShowTrialExpired();
-                return;
-            }
-            _baseFrm.DimAll();
-            var popup = new PopUpdate(false, _baseFrm) { StartPosition = FormStartPosition.Manual };
-            Window.CenterToForm(popup, _baseFrm);
-            popup.ShowDialog();
-            _baseFrm.UnDimAll();
+            _baseFrm.PgOverview.btnUpdate_BtnClick(sender, e);
         }
 
         /// <summary>
-        /// Turns active protection over, as the status link on the Overview page does.
+        /// Turns active protection over with the Overview page's status link; the window comes
+        /// forward only for the trial-expired window.
         /// </summary>
         private void OnProtectionClick(object sender, EventArgs e)
         {
             if (!Global.IsRegistered && Global.TrialExpired)
-            {
                 _baseFrm.SetWindowMinimized(false, true);
-                _baseFrm.ShowTrialExpired();
-                return;
-            }
-            Global.Settings.ApEnabled = !Global.Settings.ApEnabled;
-            Global.Proxy.SetApEnable(Global.Settings.ApEnabled);
-            SetApEnabled(Global.Settings.ApEnabled);
-            ChangeIcon(Global.Settings.ApEnabled);
-            ShowMessage(Global.Settings.ApEnabled ? Strings.TxtActiveProtectionIsEnabled : Strings.TxtActiveProtectionIsDisabled);
-            _baseFrm.PgOverview.UpdateGui();
+            _baseFrm.PgOverview.OnApStatusClick(sender, e);
         }
     }
 }

@@ -296,7 +296,7 @@ namespace AV
       }
     }
 
-    private void btnUpdate_BtnClick(object sender, EventArgs e)
+    internal void btnUpdate_BtnClick(object sender, EventArgs e)
     {
       if (!Global.IsRegistered && Global.TrialExpired)
       {
@@ -394,7 +394,7 @@ namespace AV
       return null;
     }
 
-    private void OnApStatusClick(object sender, EventArgs e)
+    internal void OnApStatusClick(object sender, EventArgs e)
     {
       if (!Global.IsRegistered && Global.TrialExpired)
       {

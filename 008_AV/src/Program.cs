@@ -353,6 +353,16 @@ namespace AV
         }
 
         private static FileStream InstanceFile;
+        private static FileStream RestartLock;
+
+        /// <summary>
+        /// Holds AppData\lock until this process ends, so that a copy started now waits for this one
+        /// to end (Main deletes the lock file before it goes on).
+        /// </summary>
+        internal static void HoldLockForRestart()
+        {
+            RestartLock = new FileStream(Path.Combine(Helper.Helper.AppData, "lock"), FileMode.Create, FileAccess.Write, FileShare.None);
+        }
 
         /// <summary>
         /// Locks AppData\instance for as long as this copy runs, waiting up to waitMs for a copy
