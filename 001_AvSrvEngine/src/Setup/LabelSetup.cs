@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Util;
 
@@ -6,22 +7,35 @@ namespace Setup
 {
     /// <summary>
     /// The label's settings: section [SETUP] of LabelSetup.ini in the program folder, as CreateIni
-    /// writes it. A key that is absent reads as an empty string.
+    /// writes it. A key that is absent reads as an empty string. Each key is read from the file
+    /// once: the file does not change while the programs run.
     /// </summary>
     public static class LabelSetup
     {
         private const string Section = "SETUP";
 
         private static readonly IniFile Ini = new IniFile(Path.Combine(Installation.ProgramPath, "LabelSetup.ini"));
+        private static readonly Dictionary<string, string> Values = new Dictionary<string, string>();
+
+        private static string Read(string key)
+        {
+            lock (Values)
+            {
+                string value;
+                if (!Values.TryGetValue(key, out value))
+                    Values[key] = value = Ini.ReadValue(key, Section);
+                return value;
+            }
+        }
 
         public static string LabelId
         {
-            get { return Ini.ReadValue("LabelId", Section); }
+            get { return Read("LabelId"); }
         }
 
         public static string LabelName
         {
-            get { return Ini.ReadValue("LabelName", Section); }
+            get { return Read("LabelName"); }
         }
 
         public static string LabelNameNoSpace
@@ -31,22 +45,22 @@ namespace Setup
 
         public static string CompanyName
         {
-            get { return Ini.ReadValue("CompanyName", Section); }
+            get { return Read("CompanyName"); }
         }
 
         public static string BackofficeLink
         {
-            get { return Ini.ReadValue("BackofficeLink", Section); }
+            get { return Read("BackofficeLink"); }
         }
 
         public static string BugReportLink
         {
-            get { return Ini.ReadValue("BugReportLink", Section); }
+            get { return Read("BugReportLink"); }
         }
 
         public static string DatebaseUpdateCheck
         {
-            get { return Ini.ReadValue("DatebaseUpdateCheck", Section); }
+            get { return Read("DatebaseUpdateCheck"); }
         }
 
         /// <summary>
@@ -55,12 +69,12 @@ namespace Setup
         public static int? GetCustom1Key()
         {
             int value;
-            return int.TryParse(Ini.ReadValue("Custom1", Section), out value) ? value : (int?)null;
+            return int.TryParse(Read("Custom1"), out value) ? value : (int?)null;
         }
 
         public static string UpdateServerSuffix()
         {
-            return Ini.ReadValue("UpdateServerSuffix", Section);
+            return Read("UpdateServerSuffix");
         }
     }
 }
