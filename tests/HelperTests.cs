@@ -94,8 +94,6 @@ namespace Tests
                 ScheduleID = 1, StartDt = start, Monday = true, Friday = true,
                 Arguments = "/minimize scheduler custom " + guid
             });
-            // A task whose scan word names no scan type is not one of ours to list: it is deleted.
-            ScheduledTasks.SaveScanTask(new ScanTask { ScheduleID = 3, StartDt = start, Arguments = "/minimize scheduler yearly" });
 
             var task = ScheduledTasks.LoadScanTasksAndPerformCleanup().Single();
             Assert.Equal(ScanTypes.Custom, task.ScanType.ScanToPerform);

@@ -197,9 +197,8 @@ namespace Helper
                 return null;
             var words = exec.Arguments.Split(' ').ToList();
             var at = words.FindIndex(w => string.Equals(w, Constants.TASK_SCAN, StringComparison.InvariantCultureIgnoreCase));
-            // StringToTypeOfScan gives -1 for a word that names no scan type.
-            var type = at < 0 || at + 1 >= words.Count ? (ScanTypes)(-1) : ScanType.StringToTypeOfScan(words[at + 1]);
-            if ((int)type == -1)
+            var type = at < 0 || at + 1 >= words.Count ? ScanTypes.Unknown : ScanType.StringToTypeOfScan(words[at + 1]);
+            if (type == ScanTypes.Unknown)
                 return null;
 
             var guid = ParseGuid(exec.Arguments);
