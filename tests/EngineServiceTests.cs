@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
+using AvRunner;
 using AvSrvEngine;
 using AvUpdate;
 using Helper;
@@ -210,8 +211,13 @@ namespace Tests
         }
 
         [Fact]
-        public void ScanFileActsOnAnInfectedFileAndAFailedScanStillEndsTheScan()
+        public void ScanFileActsOnAnInfectedFileAnswersACleanOneAndAFailedScanStillEndsTheScan()
         {
+            var start = DateTime.Now;
+            var clean = _proxy.ScanFile(Write("clean.txt", "nothing here"), RunTypes.Manual, CleanAction.Delete);
+            Assert.Equal(ScanResult.Clean, clean.ScanAnswer);
+            Assert.Contains(new History(Engine.HistoryFolder).LoadFiles(), h => h.ScanType == ScanTypes.SingleFile && h.FoundCount == 0 && h.TimeStarted >= start);
+
             var path = Write("single.com", Eicar);
             var data = _proxy.ScanFile(path, RunTypes.Manual, CleanAction.Delete);
             Assert.Equal(CleanAction.Delete, data.CleanResult);

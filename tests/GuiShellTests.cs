@@ -1,27 +1,18 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using AV;
 using AvRunner;
 using AvSrvEngine;
+using Helper;
 using Xunit;
 
 namespace Tests
 {
     public class GuiShellTests
     {
-        [Fact]
-        public void CommandsForwardedByASecondStartAreTakenApart()
-        {
-            string[] values;
-            var guid = Guid.NewGuid().ToString();
-            // The forms Program.Main writes: "scan|<type>|<guid>", the arguments joined by "__del__", "show".
-            Assert.Equal("scan", BaseForm.ParseCommand(string.Format("scan|{0}|{1}", "quick", guid), out values));
-            Assert.Equal(new[] { "quick", guid }, values);
-            Assert.Equal("files", BaseForm.ParseCommand(string.Join("__del__", new[] { "/a b/x.exe", "/c/y.doc" }), out values));
-            Assert.Equal(new[] { "/a b/x.exe", "/c/y.doc" }, values);
-            Assert.Equal("show", BaseForm.ParseCommand("show", out values));
-            Assert.Empty(values);
-        }
-
         [Fact]
         public void DetectionsGetARiskLevelAndTheActionTheirRowRecommends()
         {
@@ -37,6 +28,75 @@ namespace Tests
             Assert.Equal(CleanAction.Quarantine, trojan.Action);
             // A PUA ".B" outside the program folder is to be deleted (there is no program folder under Mono).
             Assert.Equal(CleanAction.Delete, pua.Action);
+        }
+    }
+
+    /// <summary>
+    /// A second start of the GUI, with the engine service in the test process: Program.Main hands its
+    /// arguments to the running window in CommandWatcher's command file.
+    /// </summary>
+    public partial class EngineServiceTests
+    {
+        [Fact]
+        public void FilesHandedToASecondStartAreScannedByTheRunningWindow()
+        {
+            var start = DateTime.Now;
+            Forward(new[] { Write("one.txt", "nothing"), Write("two.txt", "nothing either") }, () => SingleFileScansSince(start) == 2);
+            Assert.Equal(2, SingleFileScansSince(start));
+        }
+
+        [Fact]
+        public void AnExpiredTrialScansNoFileHandedToASecondStartAndShowsTheExpiredWindow()
+        {
+            var start = DateTime.Now;
+            Global.TrialExpired = true;
+            try
+            {
+                Assert.True(Forward(new[] { Write("one.txt", "nothing") }, () => false));
+            }
+            finally
+            {
+                Global.TrialExpired = false;
+            }
+            Assert.Equal(0, SingleFileScansSince(start));
+        }
+
+        private static int SingleFileScansSince(DateTime start)
+        {
+            return new History(Engine.HistoryFolder).LoadFiles().Count(h => h.ScanType == ScanTypes.SingleFile && h.TimeStarted >= start);
+        }
+
+        /// <summary>
+        /// Starts the main window in the tray and forwards the arguments as Program.Main does; runs its
+        /// messages for up to five seconds, until done. True when the "trial expired" window was shown
+        /// (it is closed).
+        /// </summary>
+        private static bool Forward(string[] args, Func<bool> done)
+        {
+            var expired = false;
+            Global.IsRegistered = false;
+            Global.IsFirstRun = false;
+            using (var main = new BaseForm(new[] { "/minimize" }))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.OfType<popExpired>().ToList())
+                    {
+                        expired = true;
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                main.Show();
+                CommandWatcher.CreateCommand(string.Join("__del__", args));
+                for (var i = 0; i < 100 && !done(); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+            }
+            return expired;
         }
     }
 }

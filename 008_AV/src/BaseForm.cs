@@ -572,7 +572,7 @@ namespace AV
         /// What a second start forwards (Program.Main): "show", "fromPopup", "scan|&lt;type&gt;|&lt;guid&gt;"
         /// (kind "scan", values type and guid), else file paths joined by "__del__" (kind "files").
         /// </summary>
-        public static string ParseCommand(string command, out string[] values)
+        private static string ParseCommand(string command, out string[] values)
         {
             if (command == "show" || command == "fromPopup")
             {
@@ -634,6 +634,11 @@ namespace AV
         /// </summary>
         private void ScanFiles(string[] paths)
         {
+            if (!Global.IsRegistered && Global.TrialExpired)
+            {
+                ShowTrialExpired();
+                return;
+            }
             var files = paths.Where(File.Exists).ToList();
             if (files.Count == 0 || Global.Proxy == null)
                 return;

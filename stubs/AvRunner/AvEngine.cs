@@ -57,7 +57,7 @@ namespace AvRunner
             UIntPtr scanned;
             var native = ToNative(options);
             var ret = NativeMethods.cl_scanfile(path, out name, out scanned, _engine, ref native);
-            virusName = null;
+            virusName = string.Empty;
             if (ret == 1)
             {
                 virusName = Marshal.PtrToStringAnsi(name);
