@@ -63,20 +63,6 @@ namespace Tests
         }
 
         [Fact]
-        public void RadioModeKeepsOneRowChecked()
-        {
-            var list = Make("a 1", "b 2", "c 3");
-            list.RadioButton = true;
-            list.Items[0].SetChecked(true);
-            list.Items[2].SetChecked(true);
-            Assert.Equal("c", Names(list.CheckedItems()));
-
-            list.ClickAt(5, 30);
-            list.ClickAt(5, 30); // a radio click checks, it never unchecks
-            Assert.Equal("a", Names(list.CheckedItems()));
-        }
-
-        [Fact]
         public void ClickSelectsTheRowAndAnEmptyClickClearsIt()
         {
             var list = Make("a 1", "b 2");

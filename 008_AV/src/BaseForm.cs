@@ -78,13 +78,13 @@ namespace AV
             PgScan = AddPage(Page.Scan, (l, p, b) => new Scan(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p) { BaseFrm = this });
             PgScanInProgress = AddPage(Page.ScanInProgress, (l, p, b) => new ScanInProgress(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p) { BaseFrm = this });
             PgScanFinished = AddPage(Page.ScanFinished, (l, p, b) => new ScanFinished(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p) { BaseFrm = this });
-            PgManage = AddPage(Page.Manage, (l, p, b) => new Manage(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
+            AddPage(Page.Manage, (l, p, b) => new Manage(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgManageHistory = AddPage(Page.ManageHistory, (l, p, b) => new ManageHistory(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgManageQuarantine = AddPage(Page.ManageQuarantine, (l, p, b) => new ManageQuarantine(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgManageAlwaysAllowed = AddPage(Page.ManageAlwaysAllowed, (l, p, b) => new ManageAlwaysAllowed(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgManageScheduleScans = AddPage(Page.ManageScheduleScans, (l, p, b) => new ManageScheduleScans(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgManageUpdates = AddPage(Page.ManageUpdates, (l, p, b) => new ManageUpdates(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
-            PgTools = AddPage(Page.Tools, (l, p, b) => new Tools(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
+            AddPage(Page.Tools, (l, p, b) => new Tools(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgToolsHistory = AddPage(Page.ToolsHistory, (l, p, b) => new ToolsHistory(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgToolsSecure = AddPage(Page.ToolsSecure, (l, p, b) => new ToolsSecure(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
             PgToolsPCExplorer = AddPage(Page.ToolsPCExplorer, (l, p, b) => new ToolsStartUp(l[0], l[1], l[2], l[3], l[4], l[5], l[6], p, b[0], b[1]) { BaseFrm = this });
@@ -114,13 +114,11 @@ namespace AV
         public Scan PgScan { get; private set; }
         public ScanInProgress PgScanInProgress { get; private set; }
         public ScanFinished PgScanFinished { get; private set; }
-        public Manage PgManage { get; private set; }
         public ManageHistory PgManageHistory { get; private set; }
         public ManageQuarantine PgManageQuarantine { get; private set; }
         public ManageAlwaysAllowed PgManageAlwaysAllowed { get; private set; }
         public ManageScheduleScans PgManageScheduleScans { get; private set; }
         public ManageUpdates PgManageUpdates { get; private set; }
-        public Tools PgTools { get; private set; }
         public ToolsHistory PgToolsHistory { get; private set; }
         public ToolsSecure PgToolsSecure { get; private set; }
         public ToolsStartUp PgToolsPCExplorer { get; private set; }

@@ -2,7 +2,7 @@
 // (the served TaskScheduler package cannot run here, and these machines have no Task Scheduler host).
 // Written from the project's calls (008 ToolsStartUp/popScheduler, 009 TaskTool, 005 ScheduledTasks):
 // only the types and members those need. Each task is one text file in a folder, holding its name,
-// enabled flag, triggers (kind, enabled, start, interval or days), action path, arguments and working
+// enabled flag, triggers (kind, enabled, start, days), action path, arguments and working
 // folder. The folder is $TASKSCHEDULER_DIR, else <LocalApplicationData>/TaskScheduler
 // (~/.local/share/TaskScheduler). Nothing runs tasks on their schedule; Task.Run() starts the action.
 using System;
@@ -25,8 +25,7 @@ namespace Microsoft.Win32.TaskScheduler
         Wednesday = 0x8,
         Thursday = 0x10,
         Friday = 0x20,
-        Saturday = 0x40,
-        AllDays = 0x7F
+        Saturday = 0x40
     }
 
     /// <summary>Connects to the task store (the folder of task files).</summary>
@@ -54,12 +53,6 @@ namespace Microsoft.Win32.TaskScheduler
         public TaskDefinition NewTask()
         {
             return new TaskDefinition();
-        }
-
-        /// <summary>The task at the path ("\Name" or "Name"), or null.</summary>
-        public Task GetTask(string taskPath)
-        {
-            return RootFolder.Load(taskPath);
         }
 
         /// <summary>The task of that name, or null. There is only the root folder to search.</summary>
@@ -301,16 +294,14 @@ namespace Microsoft.Win32.TaskScheduler
 
         public DateTime StartBoundary { get; set; }
 
-        // The kind's own setting as stored in the task file (interval or days).
+        // The kind's own setting as stored in the task file (a weekly trigger's days).
         internal virtual string Value { get { return string.Empty; } set { } }
 
         internal static Trigger Create(string kind)
         {
             switch (kind)
             {
-                case "DailyTrigger": return new DailyTrigger();
                 case "WeeklyTrigger": return new WeeklyTrigger();
-                case "MonthlyTrigger": return new MonthlyTrigger();
                 case "TimeTrigger": return new TimeTrigger();
                 case "LogonTrigger": return new LogonTrigger();
             }
@@ -337,27 +328,6 @@ namespace Microsoft.Win32.TaskScheduler
         }
     }
 
-    public sealed class DailyTrigger : Trigger
-    {
-        public DailyTrigger(short daysInterval = 1)
-        {
-            DaysInterval = daysInterval;
-        }
-
-        public short DaysInterval { get; set; }
-
-        internal override string Value
-        {
-            get { return DaysInterval.ToString(CultureInfo.InvariantCulture); }
-            set { DaysInterval = short.Parse(value, CultureInfo.InvariantCulture); }
-        }
-
-        internal override bool FiresOn(DateTime day)
-        {
-            return (day - StartBoundary.Date).Days % Math.Max((short)1, DaysInterval) == 0;
-        }
-    }
-
     public sealed class WeeklyTrigger : Trigger
     {
         public WeeklyTrigger(DaysOfTheWeek daysOfWeek = DaysOfTheWeek.Sunday)
@@ -376,27 +346,6 @@ namespace Microsoft.Win32.TaskScheduler
         internal override bool FiresOn(DateTime day)
         {
             return (DaysOfWeek & (DaysOfTheWeek)(1 << (int)day.DayOfWeek)) != 0;
-        }
-    }
-
-    public sealed class MonthlyTrigger : Trigger
-    {
-        public MonthlyTrigger(int dayOfMonth = 1)
-        {
-            DaysOfMonth = new[] { dayOfMonth };
-        }
-
-        public int[] DaysOfMonth { get; set; }
-
-        internal override string Value
-        {
-            get { return string.Join(",", DaysOfMonth); }
-            set { DaysOfMonth = value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray(); }
-        }
-
-        internal override bool FiresOn(DateTime day)
-        {
-            return DaysOfMonth.Contains(day.Day);
         }
     }
 

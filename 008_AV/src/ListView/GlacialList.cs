@@ -41,7 +41,7 @@ namespace AV.ListView
 
     /// <summary>
     /// Owner-drawn, double-buffered list: a header row, rows of ItemHeight with one cell per
-    /// column, check boxes (or radio buttons) in the CheckBoxes columns, cell images from ImageList,
+    /// column, check boxes in the CheckBoxes columns, cell images from ImageList,
     /// row selection, sorting by header click and a vertical scroll bar when the rows overflow.
     /// A click on a check box toggles it and raises ItemChangedEvent (SubItemChanged); a click on
     /// a row raises SelectedIndexChanged when the selection or the clicked row changed, then
@@ -52,6 +52,8 @@ namespace AV.ListView
         public delegate void ClickedEventHandler(object source, ClickEventArgs e);
 
         private const int GlyphSize = 13;
+        private const TextFormatFlags TextFlags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis |
+                                                  TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine;
         private readonly VScrollBar _scroll = new VScrollBar { Dock = DockStyle.Right, Visible = false };
         private bool _scrollNeeded;
         private int _updating;
@@ -82,13 +84,11 @@ namespace AV.ListView
             GridLineStyle = GLGridLineStyles.gridSolid;
             GridLineWidth = 1F;
             GridColor = SystemColors.Control;
-            AlternateBackground = SystemColors.ControlLight;
             SelectionColor = SystemColors.Highlight;
             SelectedTextColor = SystemColors.HighlightText;
             HotTrackingColor = SystemColors.HotTrack;
             SuperFlatHeaderColor = SystemColors.Control;
             SuperFlatClickedColor = SystemColors.ControlLight;
-            BorderColor = SystemColors.ControlDark;
             _scroll.ValueChanged += (s, e) =>
             {
                 _top = _scroll.Value;
@@ -123,7 +123,10 @@ namespace AV.ListView
         /// <summary>
         /// A new list on every call, so it may be handed to Items.RemoveRange.
         /// </summary>
-        public List<GLItem> SelectedItems => Items.Rows.Where(i => i.Selected).ToList();
+        public List<GLItem> SelectedItems
+        {
+            get { return Items.Rows.Where(i => i.Selected).ToList(); }
+        }
 
         public bool AllowColumnResize { get; set; }
         public bool AllowMultiselect { get; set; }
@@ -158,13 +161,7 @@ namespace AV.ListView
         public ImageList ImageList { get; set; }
         public int ItemHeight { get; set; }
         public bool ItemWordWrap { get; set; }
-
-        /// <summary>
-        /// Radio mode: the check-box columns draw radio buttons, a click checks (never unchecks),
-        /// and checking one row unchecks all others.
-        /// </summary>
         public bool RadioButton { get; set; }
-
         public Image RadioChecked { get; set; }
         public Image RadioUnchecked { get; set; }
         public Image RadioUncheckedDisabled { get; set; }
@@ -203,28 +200,39 @@ namespace AV.ListView
             }
         }
 
-        private int RowHeight => AutoHeight ? Font.Height + 6 : Math.Max(1, ItemHeight);
+        private int RowHeight
+        {
+            get { return Math.Max(1, ItemHeight); }
+        }
 
-        private int HeaderBottom => HeaderVisible ? HeaderHeight : 0;
+        private int HeaderBottom
+        {
+            get { return HeaderVisible ? HeaderHeight : 0; }
+        }
 
-        private int VisibleRows => Math.Max(1, (ClientSize.Height - HeaderBottom) / RowHeight);
+        private int VisibleRows
+        {
+            get { return Math.Max(1, (ClientSize.Height - HeaderBottom) / RowHeight); }
+        }
 
         private int GlyphWidth
         {
-            get
-            {
-                var image = RadioButton ? RadioUnchecked : CheckBoxUnchecked;
-                return Math.Min(RowHeight - 2, image != null ? image.Width : GlyphSize);
-            }
+            get { return Math.Min(RowHeight - 2, CheckBoxUnchecked != null ? CheckBoxUnchecked.Width : GlyphSize); }
         }
 
         #endregion
 
         #region Methods
 
-        public List<GLItem> CheckedItems() => Items.Rows.Where(i => i.IsChecked()).ToList();
+        public List<GLItem> CheckedItems()
+        {
+            return Items.Rows.Where(i => i.IsChecked()).ToList();
+        }
 
-        public int CheckedItemsCount() => Items.Rows.Count(i => i.IsChecked());
+        public int CheckedItemsCount()
+        {
+            return Items.Rows.Count(i => i.IsChecked());
+        }
 
         /// <summary>
         /// Holds back layout and row painting until the matching EndUpdate.
@@ -295,15 +303,6 @@ namespace AV.ListView
 
         internal void OnCheckChanged(GLSubItem subItem)
         {
-            int column = CheckColumn;
-            if (RadioButton && subItem.Checked)
-            {
-                foreach (var row in Items.Rows)
-                {
-                    if (row != subItem.Item && column < row.SubItems.Count)
-                        row.SubItems[column].Checked = false;
-                }
-            }
             ItemChangedEvent?.Invoke(this, new ChangedEventArgs(ChangedTypes.SubItemChanged, subItem.Item));
             Changed();
         }
@@ -449,12 +448,12 @@ namespace AV.ListView
         private void Toggle(GLItem item, int column)
         {
             var cell = item.SubItems.At(column);
-            cell.Checked = RadioButton || !cell.Checked;
+            cell.Checked = !cell.Checked;
         }
 
         #endregion
 
-        #region Mouse and keys
+        #region Mouse
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -535,28 +534,6 @@ namespace AV.ListView
             base.OnMouseWheel(e);
         }
 
-        protected override bool IsInputKey(Keys keyData) => keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
-
-        /// <summary>
-        /// Up and Down move the clicked row; Space toggles its check box as a click would.
-        /// </summary>
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            int row = _focused != null && _focused.List == this ? Items.Rows.IndexOf(_focused) : -1;
-            if (e.KeyCode == Keys.Space && row >= 0 && Columns.Count > CheckColumn && Columns[CheckColumn].CheckBoxes)
-            {
-                Toggle(_focused, CheckColumn);
-                ItemClicked?.Invoke(this, new ClickEventArgs(row));
-            }
-            else if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && Items.Count > 0)
-            {
-                row = Math.Max(0, Math.Min(Items.Count - 1, row + (e.KeyCode == Keys.Down ? 1 : -1)));
-                Choose(row, e.Modifiers);
-                SetScroll(row);
-            }
-            base.OnKeyDown(e);
-        }
-
         #endregion
 
         #region Layout and painting
@@ -581,11 +558,6 @@ namespace AV.ListView
                 PaintRows(g, width);
             if (HeaderVisible)
                 PaintHeader(g, width);
-            if (ShowBorder && BorderWidth > 0)
-            {
-                using (var pen = new Pen(BorderColor, BorderWidth))
-                    g.DrawRectangle(pen, BorderWidth / 2f, BorderWidth / 2f, ClientSize.Width - BorderWidth, ClientSize.Height - BorderWidth);
-            }
             base.OnPaint(e);
         }
 
@@ -612,12 +584,7 @@ namespace AV.ListView
                     right -= 2;
                 }
                 var textRect = new Rectangle(cell.X + Padding.Left, 0, right - cell.X - Padding.Left, HeaderHeight);
-                TextRenderer.DrawText(g, Columns[c].Text, HeaderFont ?? Font, textRect, ForeColor, Flags(HeaderWordWrap));
-                if (GridLinesInHeader && GridLineStyle != GLGridLineStyles.gridNone)
-                {
-                    using (var pen = new Pen(GridColor, GridLineWidth))
-                        g.DrawLine(pen, cell.Right - 1, 0, cell.Right - 1, HeaderHeight);
-                }
+                TextRenderer.DrawText(g, Columns[c].Text, HeaderFont ?? Font, textRect, ForeColor, TextFlags);
             }
             g.DrawLine(SystemPens.ControlDark, 0, HeaderHeight - 1, width, HeaderHeight - 1);
         }
@@ -629,10 +596,10 @@ namespace AV.ListView
             {
                 var item = Items[i];
                 var rowRect = new Rectangle(0, y, width, rowHeight);
-                if (item.Selected || (AlternatingColors && i % 2 == 1))
+                if (item.Selected)
                 {
-                    var fill = item.Selected && !FullRowSelect && Columns.Count > 0 ? new Rectangle(0, y, Columns[0].Width, rowHeight) : rowRect;
-                    using (var brush = new SolidBrush(item.Selected ? SelectionColor : AlternateBackground))
+                    var fill = !FullRowSelect && Columns.Count > 0 ? new Rectangle(0, y, Columns[0].Width, rowHeight) : rowRect;
+                    using (var brush = new SolidBrush(SelectionColor))
                         g.FillRectangle(brush, fill);
                 }
                 int left = 0;
@@ -648,8 +615,6 @@ namespace AV.ListView
                     using (var pen = new Pen(Color.FromArgb(96, HotTrackingColor)))
                         g.DrawRectangle(pen, 0, y, width - 1, rowHeight - 1);
                 }
-                if (ShowFocusRect && Focused && item == _focused)
-                    ControlPaint.DrawFocusRectangle(g, rowRect);
             }
             if (GridLineStyle == GLGridLineStyles.gridSolid && GridLines == GLGridLines.gridVertical && GridLineWidth > 0)
             {
@@ -682,22 +647,18 @@ namespace AV.ListView
             {
                 bool selected = item.Selected && (FullRowSelect || column == 0);
                 var color = !Enabled ? SystemColors.GrayText : selected ? SelectedTextColor : ForeColor;
-                TextRenderer.DrawText(g, sub.Text, Font, new Rectangle(x, cell.Y, cell.Right - x - 2, cell.Height), color, Flags(ItemWordWrap));
+                TextRenderer.DrawText(g, sub.Text, Font, new Rectangle(x, cell.Y, cell.Right - x - 2, cell.Height), color, TextFlags);
             }
             g.ResetClip();
         }
 
         /// <summary>
-        /// Draws the check box or radio button from its image, or with ControlPaint when the image
-        /// is null, and returns where the cell's content goes on.
+        /// Draws the check box from its image, or with ControlPaint when the image is null, and
+        /// returns where the cell's content goes on.
         /// </summary>
         private int PaintGlyph(Graphics g, bool check, int x, Rectangle cell)
         {
-            Image image;
-            if (RadioButton)
-                image = check ? RadioChecked : Enabled ? RadioUnchecked : RadioUncheckedDisabled ?? RadioUnchecked;
-            else
-                image = check ? CheckBoxChecked : Enabled ? CheckBoxUnchecked : CheckBoxUncheckedDisabled ?? CheckBoxUnchecked;
+            var image = check ? CheckBoxChecked : Enabled ? CheckBoxUnchecked : CheckBoxUncheckedDisabled ?? CheckBoxUnchecked;
             int size = GlyphWidth;
             var box = new Rectangle(x, cell.Y + (cell.Height - size) / 2, size, size);
             if (image != null)
@@ -705,17 +666,10 @@ namespace AV.ListView
             else
             {
                 var state = ButtonState.Flat | (check ? ButtonState.Checked : ButtonState.Normal) | (Enabled ? 0 : ButtonState.Inactive);
-                if (RadioButton)
-                    ControlPaint.DrawRadioButton(g, box, state);
-                else
-                    ControlPaint.DrawCheckBox(g, box, state);
+                ControlPaint.DrawCheckBox(g, box, state);
             }
             return x + size + 4;
         }
-
-        private static TextFormatFlags Flags(bool wrap) =>
-            TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix |
-            (wrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
 
         #endregion
     }
