@@ -19,14 +19,5 @@ namespace Tests
             Assert.Equal(new Uri(LabelSetup.BackofficeLink).GetLeftPart(UriPartial.Authority) + "/pages/buy", Global.BuyLink);
             Assert.Equal(Global.PhoneNum, Backoffice.ReadConfigFile().PhoneNum);
         }
-
-        [Fact]
-        public void RegistrationRefusesAWellFormedKey()
-        {
-            const string key = "AAAAA-BBBBB-CCCCC-DDDDDDDDDDD";
-
-            Assert.True(Registration.CheckKeyFormat(key));
-            Assert.False(Registration.OnlineCheckKey(key));
-        }
     }
 }

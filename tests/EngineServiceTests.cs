@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using AvRunner;
@@ -29,7 +30,7 @@ namespace Tests
         {
             // AvServiceEng fixes its file paths on first use (EngineTestFolders sets SHIELD_APPDATA
             // for the run first): the service's AppData folder is that one.
-            Assert.NotNull(EngineTestFolders.AppData);
+            RuntimeHelpers.RunClassConstructor(typeof(EngineTestFolders).TypeHandle);
             AppData = AvServiceEng.StatusFilePath.Remove(AvServiceEng.StatusFilePath.LastIndexOf('\\'));
             Environment.SetEnvironmentVariable("SHIELD_APPDATA", AppData);
             Global.Settings = new AvOptions();

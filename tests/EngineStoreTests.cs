@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using AvRunner;
@@ -41,7 +42,7 @@ namespace Tests
         [Fact]
         public void AlwaysAllowedItemsAreKeptAndMatchByType()
         {
-            EngineTestFolders.NewFolder();
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", EngineTestFolders.NewFolder());
             var list = AlwaysAllowed.Load();
             list.Items.Add(new ExcludedItem("/data/*.tmp", AlwaysAllowedType.Path));
             list.Items.Add(new ExcludedItem("/data/safe", AlwaysAllowedType.Folder));
@@ -107,7 +108,7 @@ namespace Tests
         [Fact]
         public void AvOptionsAreSavedAndLoadedWithTheirExtensions()
         {
-            EngineTestFolders.NewFolder();
+            Environment.SetEnvironmentVariable("SHIELD_APPDATA", EngineTestFolders.NewFolder());
             var options = new AvOptions();
             var extensions = new Extensions();
             extensions.Items.First(e => e.Name == ".EXE").Checked = false;

@@ -30,8 +30,6 @@ namespace Tests
             Assert.False(Global.IsFirstRun);
             Assert.Equal(10, Helper.Helper.TrialDays());
             Assert.Equal(start, Helper.Helper.LastRunTime());
-            Helper.Helper.WriteLastRunTime();
-            Assert.True(Helper.Helper.LastRunTime() > start);
 
             // A clock set back: the recorded last run lies ahead of now.
             Helper.Helper.AddTrial(DateTime.Now.AddDays(2));

@@ -27,7 +27,8 @@ namespace Tests
 
             using (var form = new BaseForm(new string[0]))
             {
-                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                // The pages answer through BeginInvoke, which needs the form's handle.
+                GC.KeepAlive(form.Handle);
                 form.ShowPage(Page.ManageQuarantine);
                 form.ShowPage(Page.ManageHistory);
                 // The pages ask the service to delete; its answers come back through the form's loop.

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using AvSrvEngine;
 using Helper;
 using Microsoft.Win32;
 using Microsoft.Win32.TaskScheduler;
@@ -9,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// InstCtrl.exe and TaskTool.exe, run through their Main in this process (so that both see the
-    /// same registry as the test).
+    /// InstCtrl.exe, TaskTool.exe and Toaster.exe, run through their Main in this process (so that they
+    /// see the same registry as the test).
     /// </summary>
     public class ToolProgramsTests : ProductTestEnv
     {
@@ -93,6 +96,32 @@ namespace Tests
             Assert.Equal(0, RunMain("StartupTool.Program, TaskTool", "deletetaskasadmin", "Updater", guid.ToString()));
             Assert.False(TaskExists("Updater"));
             Assert.False(File.Exists(Helper.Helper.ScanFolderListFileSchedulerPrefix + guid));
+        }
+
+        [Fact]
+        public void ToasterShowsTheFilesScannedAndTheThreatsCleanedOfTheScanHistory()
+        {
+            // Toaster.exe's start: the settings of its AppData, whose history folder holds two reports.
+            Global.Settings = new AvOptions();
+            new HistoryFile { TotalScanned = 1200, CleanedCount = 2 }.Save();
+            new HistoryFile { TotalScanned = 34, CleanedCount = 1 }.Save();
+            string files = null, threats = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var toast in Application.OpenForms.OfType<Toaster.popExpired>().ToList())
+                    {
+                        files = toast.Controls.Find("lbFiles", true).Single().Text;
+                        threats = toast.Controls.Find("lbThreat", true).Single().Text;
+                        toast.Close();
+                    }
+                };
+                timer.Start();
+                RunMain("Toaster.Program, Toaster");
+            }
+            Assert.Equal(1234.ToString("N0"), files);
+            Assert.Equal("3", threats);
         }
     }
 }

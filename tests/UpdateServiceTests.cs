@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The update service (011) against the back-office stand-in, and the engine acting on its command (J4).
+    /// The update service (011) against the back-office stand-in, and the engine acting on its command.
     /// </summary>
     [Collection(BackofficeStandIn.Collection)]
     public class UpdateServiceTests : ProductTestEnv

@@ -302,7 +302,7 @@ namespace AvSrvEngine
             {
                 var file = Path.GetFileName(fileName);
                 // Only files whose names begin with a digit are treated as encoded definition
-                // files. Everything else has already been deleted just above.
+                // files. Everything else, but the patches, has already been deleted just above.
                 if (string.IsNullOrEmpty(file) || !char.IsDigit(file[0])) continue;
                 var df = new DefinitionFile(dbFolder, file);
                 if (df.OriginalFileName == null) continue; // unsupported signature

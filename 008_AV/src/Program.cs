@@ -96,9 +96,9 @@ namespace AV
                 }
             }
 
-            // A zero timeout makes a second copy fail at once and forward its arguments instead of
-            // starting. Application.Run is inside this block, so the mutex stays held until the
-            // main form closes.
+            // A second copy fails to take the mutex or the instance lock (at once; after a restart it
+            // waits up to five seconds for the lock) and forwards its arguments instead of starting.
+            // Application.Run is inside this block, so the mutex stays held until the main form closes.
             using (var mutex = new Mutex(false, LabelSetup.LabelNameNoSpace))
             {
                 if (!mutex.WaitOne(0, false) || !LockInstanceFile(existsLockFile ? 5000 : 0))

@@ -1,7 +1,8 @@
 // Stand-in for the maker's back-office web server and its definition-update server, which cannot be
 // had here: a small HTTP server on 127.0.0.1 (port 8765 by default) that LabelSetup.ini's links point
-// at (BackofficeLink, BugReportLink, DatebaseUpdateCheck). It answers what the code sends (JOBS.md
-// section 3) from what it is sent and what it holds:
+// at (BackofficeLink, BugReportLink, DatebaseUpdateCheck). It answers the requests of Bo.Backoffice,
+// Bo.Registration, Helper.AdditionalStats (crash reports), AP_Control and AvUpdate.Updater from what it
+// is sent and what it holds:
 //   POST .../antivirus.php   no command: the online configuration (Bo.OnlineConfiguration, from
 //                            settings.json beside it, "JsonSuccess":true for the label it holds);
 //                            command=key_existence|key_check|key_enable|key_date: the licence server
