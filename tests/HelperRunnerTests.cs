@@ -21,21 +21,10 @@ namespace Tests
             Run();
             for (var i = 0; i < 600 && !File.Exists(Path.Combine(AppData, "avstate.bin")); i++)
                 Thread.Sleep(100);
-            try
-            {
-                Assert.True(File.Exists(Path.Combine(AppData, "avstate.bin")));
-                Run();
-                Thread.Sleep(2000);
-                Assert.Equal(1, Directory.GetDirectories("/proc").Count(p => File.Exists(p + "/cmdline") && ReadCommandLine(p).Contains(lockFile)));
-            }
-            finally
-            {
-                using (var service = Process.GetProcessById(int.Parse(File.ReadAllText(lockFile).Trim())))
-                {
-                    service.Kill();
-                    service.WaitForExit(10000);
-                }
-            }
+            Assert.True(File.Exists(Path.Combine(AppData, "avstate.bin")));
+            Run();
+            Thread.Sleep(2000);
+            Assert.Equal(1, Directory.GetDirectories("/proc").Count(p => ReadCommandLine(p).Contains(lockFile)));
         }
 
         private static void Run()
