@@ -73,30 +73,19 @@ namespace Tests
         /// </summary>
         private static bool Forward(string[] args, Func<bool> done)
         {
-            var expired = false;
             Global.IsRegistered = false;
             Global.IsFirstRun = false;
             using (var main = new BaseForm(new[] { "/minimize" }))
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
+                return LicenceTests.ShowsTheExpiredWindow(() =>
                 {
-                    foreach (var form in Application.OpenForms.OfType<popExpired>().ToList())
+                    main.Show();
+                    CommandWatcher.CreateCommand(string.Join("__del__", args));
+                    for (var i = 0; i < 100 && !done(); i++)
                     {
-                        expired = true;
-                        form.Close();
+                        Application.DoEvents();
+                        Thread.Sleep(50);
                     }
-                };
-                timer.Start();
-                main.Show();
-                CommandWatcher.CreateCommand(string.Join("__del__", args));
-                for (var i = 0; i < 100 && !done(); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
-            }
-            return expired;
+                });
         }
     }
 }

@@ -73,8 +73,21 @@ namespace Tests
             Global.Proxy = new Helper.Proxy.AvServiceProxy();
             Global.IsRegistered = false;
             Global.TrialExpired = true;
-            var shown = false;
             using (var main = new BaseForm(new string[0]))
+            {
+                Assert.True(ShowsTheExpiredWindow(() => main.PgScan.btnScanNow_BtnClick(null, null)));
+                Assert.Equal(Page.Overview, main.CurrentPage);
+            }
+            Global.Proxy.Dispose();
+            Global.Proxy = null;
+        }
+
+        /// <summary>
+        /// Runs the action while a timer closes each "trial expired" window; true when one was shown.
+        /// </summary>
+        internal static bool ShowsTheExpiredWindow(Action action)
+        {
+            var shown = false;
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
@@ -86,12 +99,9 @@ namespace Tests
                     }
                 };
                 timer.Start();
-                main.PgScan.btnScanNow_BtnClick(null, null);
-                Assert.True(shown);
-                Assert.Equal(Page.Overview, main.CurrentPage);
+                action();
             }
-            Global.Proxy.Dispose();
-            Global.Proxy = null;
+            return shown;
         }
 
         [Fact]

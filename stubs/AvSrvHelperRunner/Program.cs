@@ -9,7 +9,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using Setup;
+using AvSrvEngine;
 
 namespace AvSrvHelperRunner
 {
@@ -17,8 +17,7 @@ namespace AvSrvHelperRunner
     {
         static void Main(string[] args)
         {
-            Directory.CreateDirectory(Installation.AppData);
-            var lockFile = Path.Combine(Installation.AppData, "engine.lock");
+            var lockFile = Path.Combine(Engine.AppDataFolder, "engine.lock");
             var service = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EngineService.exe");
             Process.Start(new ProcessStartInfo("mono-service", string.Format("--no-daemon \"-l:{0}\" \"{1}\"", lockFile, service))
             {
