@@ -365,8 +365,9 @@ namespace AvSrvEngine
                     case "Delete":
                         return CleanAction.Delete;
 
-                    // The stored name "Ignore" maps to CleanAction.None, and unknown names fall
+                    // The stored names "None" and "Ignore" map to CleanAction.None, and unknown names fall
                     // back to Quarantine.
+                    case "None":
                     case "Ignore":
                         return CleanAction.None;
 
