@@ -166,9 +166,16 @@ namespace AvSrvEngine
         {
             var ar = (AsyncResult)result; 
             var act = (Action<string>)ar.AsyncDelegate;
-            // EndInvoke rethrows any exception from Load here on the worker thread, and the
-            // callback is then not raised.
-            act.EndInvoke(result);
+            // EndInvoke rethrows any exception from Load here on the worker thread; it is caught,
+            // and the callback is then not raised.
+            try
+            {
+                act.EndInvoke(result);
+            }
+            catch
+            {
+                return;
+            }
             if(LoadCompleted != null)
                 LoadCompleted();
             
