@@ -121,7 +121,7 @@ namespace Helper
                 var prefix = Path.GetFileNameWithoutExtension(LogFile);
                 var extension = Path.GetExtension(LogFile);
                 var lastNumber = 0;
-                foreach (var file in Directory.GetFiles(Path.GetDirectoryName(LogFile), prefix + @"(\d){1,}" + extension))
+                foreach (var file in Directory.GetFiles(Path.GetDirectoryName(LogFile), prefix + "*" + extension))
                 {
                     // Walks back from the last dot over trailing digits, so "Log12.txt" yields
                     // "12". A name with no digits gives an empty value, which TryParse turns into
