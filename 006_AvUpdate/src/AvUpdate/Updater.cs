@@ -66,6 +66,7 @@ namespace AvUpdate
         private AvSrvEngine.UpdateResult UpdateFromOurServer(bool force)
         {
             string fileName;
+            _isCancelled = false;
             foreach(AvSrvEngine.DefinitionFile file in _updateFiles) {
                 bool fileMissing = !System.IO.File.Exists(System.IO.Path.Combine(_dbFolder, file.FileName));
                 if(!file.CheckedOnline || force) {
