@@ -86,6 +86,7 @@ namespace AV.Buttons
             // shows on the next hover. Any error here is swallowed, so hovering never throws.
             try
             {
+                this._toolTip1?.Dispose();
                 this._toolTip1 = new ToolTip();
                 this._toolTip1.SetToolTip(this.btn, this.btn.Text);
                 this._toolTip1.ShowAlways = true;
@@ -101,6 +102,10 @@ namespace AV.Buttons
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this._toolTip1?.Dispose();
             }
             base.Dispose(disposing);
         }
