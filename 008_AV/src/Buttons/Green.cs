@@ -85,7 +85,8 @@ namespace AV.Buttons
             // the next hover. Errors are swallowed, so hovering never throws.
             try
             {
-                this._toolTip1 = new ToolTip();
+                if (this._toolTip1 == null)
+                    this._toolTip1 = new ToolTip();
                 this._toolTip1.SetToolTip(this.btn, this.btn.Text);
                 this._toolTip1.ShowAlways = true;
                 this._toolTip1.Active = true;
@@ -100,6 +101,11 @@ namespace AV.Buttons
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (_toolTip1 != null))
+            {
+                _toolTip1.Dispose();
+                _toolTip1 = null;
             }
             base.Dispose(disposing);
         }
