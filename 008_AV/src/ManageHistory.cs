@@ -340,11 +340,16 @@ namespace AV
         {
             var history = new AvSrvEngine.History(Engine.HistoryFolder);
             var removeFromList = new List<string>();
-            list.BeginUpdate();
-            list.Items.Clear();
-
-            foreach (var historyFile in history.LoadFiles())
+            Invoke(new Action(() =>
             {
+                list.BeginUpdate();
+                list.Items.Clear();
+            }));
+
+            try
+            {
+                foreach (var historyFile in history.LoadFiles())
+                {
                     // Age is counted in whole days and then truncated, so a report is dropped only
                     // once it is more than DaysToKeepHistoryItems whole days old. With 15 days
                     // kept, a report 15.9 days old gives 15 and stays; one 16.0 days old gives 16
@@ -380,13 +385,16 @@ namespace AV
                     // Invoke blocks this worker until the UI thread has added the row, so rows
                     // arrive in load order.
                     Invoke(new Action(() => list.Items.Add(item)));
+                }
+
+                Invoke(new Action(() => list.SortColumn(0)));
             }
+            finally
+            {
+                Invoke(new Action(() => list.EndUpdate()));
 
-            list.SortColumn(0);
-
-            list.EndUpdate();
-            
-            Global.Proxy.DeleteFromHistory(removeFromList);
+                Global.Proxy.DeleteFromHistory(removeFromList);
+            }
         }
         private void listScan_SelectedItemsChanged(object sender, AV.ListView.ClickEventArgs e)
         {
@@ -406,6 +414,10 @@ namespace AV
                 {
                     _wait.Close();
                 }
+                if (e.Error != null)
+                {
+                    Logger.AppendLine(e.Error.ToString(), "ManageHistory:bgScanHistory_DoWork", true);
+                }
                 Cursor = Cursors.Default;
                 
                 BaseFrm.UnDimAll();
@@ -418,7 +430,7 @@ namespace AV
 		}
         /// <summary>
         /// Maps run types to display text. Any value other than the three listed throws
-        /// ArgumentException. During loading that exception ends the worker before EndUpdate.
+        /// ArgumentException. During loading that exception ends the worker early; EndUpdate still runs.
         /// </summary>
         public static string GetRunTypeString(RunTypes runType)
         {
