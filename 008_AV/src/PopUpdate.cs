@@ -197,11 +197,13 @@ namespace AV
         }
 
         /// <summary>
-        /// Stops a pending auto-close tick when the dialog is closed first.
+        /// Stops a pending auto-close tick when the dialog is closed first, and ends the reconnect
+        /// task.
         /// </summary>
         private void PopUpdate_FormClosing(object sender, FormClosingEventArgs e)
         {
             waitTimer.Stop();
+            _updateInProgress = false;
         }
 
         private void bnCancel_BtnClick(object sender, EventArgs e)
