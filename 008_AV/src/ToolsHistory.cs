@@ -203,7 +203,14 @@ namespace AV
                 BaseFrm.UnDimAll();
 
             }));
-            ((Action<ListView.GLItem[]>)ar.AsyncState).EndInvoke(ar);
+            try
+            {
+                ((Action<ListView.GLItem[]>)ar.AsyncState).EndInvoke(ar);
+            }
+            catch (Exception)
+            {
+                // The rows found before the failing scanner stay listed and the page stays usable.
+            }
         }
 
         /// <summary>
@@ -378,21 +385,24 @@ namespace AV
 
         /// <summary>
         /// Runs on the UI thread. Since the list was locked during cleaning, the checked rows are
-        /// exactly the ones just cleaned.
+        /// exactly the ones just cleaned, unless the worker failed.
         /// </summary>
         private void bgClean_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             pbOperation.Image = Properties.Resources.Tools_History_Cleaner_active;
-            lbOperation.Text = Strings.ToolsHistory_Your_history_has_been_cleaned;
+            lbOperation.Text = e.Error == null ? Strings.ToolsHistory_Your_history_has_been_cleaned : e.Error.Message;
             //Enable / Disable GUI
             list.Enabled = true;
             btnBack.Enabled = true;
             btnSelectAll.Enabled = true;
             btnUnselectAll.Enabled = true;
             //Remove items
-            foreach (var checkedItem in list.CheckedItems())
+            if (e.Error == null)
             {
-                list.Items.Remove(checkedItem);
+                foreach (var checkedItem in list.CheckedItems())
+                {
+                    list.Items.Remove(checkedItem);
+                }
             }
             // With every row removed the count is 0 of 0, so Clear, Select All and Unselect All
             // are all disabled.
