@@ -168,7 +168,7 @@ namespace AV
             DisplayDisabledShortcuts();
             DisplaySchedulerStartup();
             AddItemsToList();
-            bnEnable.Enabled = false;
+            bnEnable.Enabled = true;
         }
 
         /// <summary>
