@@ -560,7 +560,7 @@ namespace AV
 
             ckbNewerDefinition.Checked = defaults.CheckForUpdatesOnServiceStart;
 
-            cbEnableAP.Checked = defaults.ScanAllFiles;
+            cbEnableAP.Checked = defaults.ApEnabled;
             cbScanAllFiles.Checked = defaults.ScanAllFiles;
 
             cbExcludeRemovableMedia.Checked = !defaults.ScanRemovableDrives;
