@@ -72,9 +72,9 @@ namespace StartupTool
                         var tsk = ts.FindTask(parts[1], true);
                         if (tsk == null)
                         {
-                            // A missing task ends the run with exit code 0, skipping the remaining
-                            // entries and the registry restore.
-                            return 0;
+                            // A missing task is skipped; the remaining entries and the registry
+                            // restore still run.
+                            continue;
                         }
                         foreach (Trigger item in tsk.Definition.Triggers)
                         {
