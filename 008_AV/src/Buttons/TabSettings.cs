@@ -40,7 +40,8 @@ namespace AV.Buttons
             try
             {
                 // Shows the button text as a tooltip on hover.
-                _toolTip1 = new ToolTip();
+                if (_toolTip1 == null)
+                    _toolTip1 = new ToolTip();
                 _toolTip1.SetToolTip(btn, btn.Text);
                 _toolTip1.ShowAlways = true;
                 _toolTip1.Active = true;
@@ -123,6 +124,11 @@ namespace AV.Buttons
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (_toolTip1 != null))
+            {
+                _toolTip1.Dispose();
+                _toolTip1 = null;
             }
             base.Dispose(disposing);
         }
