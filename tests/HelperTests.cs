@@ -44,6 +44,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ALogOverOneMegabyteIsArchivedUnderTheNextFreeNumber()
+        {
+            File.WriteAllText(Path.Combine(AppData, "Log1.txt"), "first archive");
+            File.WriteAllText(Path.Combine(AppData, "Log.txt"), new string('x', 1024 * 1024 + 1));
+
+            Logger.OpenLog();
+
+            Assert.Equal("first archive", File.ReadAllText(Path.Combine(AppData, "Log1.txt")));
+            Assert.Equal(1024 * 1024 + 1, new FileInfo(Path.Combine(AppData, "Log2.txt")).Length);
+            Assert.Equal(0, new FileInfo(Path.Combine(AppData, "Log.txt")).Length);
+        }
+
+        [Fact]
         public void StartDelayIsReadFromTheSavedArgumentsAndDeletedAlone()
         {
             Assert.Null(Helper.Helper.ReadArgsFromRegistry());

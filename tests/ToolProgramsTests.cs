@@ -76,7 +76,7 @@ namespace Tests
             AddTask("Updater", new LogonTrigger());
             AddTask("Chat", new LogonTrigger { Enabled = false });
             Registry.CurrentUser.CreateSubKey(@"Software\Test\Run").Close();
-            File.WriteAllText(Path.Combine(AppData, "tasks.txt"), "false/Updater;true/Chat");
+            File.WriteAllText(Path.Combine(AppData, "tasks.txt"), "false/Deleted;false/Updater;true/Chat");
             File.WriteAllLines(Path.Combine(AppData, "regitems.txt"), new[] { @"HKEY_CURRENT_USER\Software\Test\Run\Tool*X32*""C:\tool.exe"" -q" });
 
             Assert.Equal(0, RunMain("StartupTool.Program, TaskTool"));

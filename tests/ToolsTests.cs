@@ -84,6 +84,7 @@ namespace Tests
             Func<object> value = () => { using (var k = Registry.CurrentUser.OpenSubKey(run)) return k.GetValue("ToolTest"); };
 
             page.UpdateValues();
+            Assert.True(page.Controls["bnEnable"].Enabled);
             Assert.True(row().IsChecked());
             row().SetChecked(false);
             apply();
