@@ -38,15 +38,15 @@ namespace AvSrvEngine
             // The GUID name keeps this file distinct from other files in the quarantine folder.
             var defPath = Path.Combine(Engine.QuarantineFolder, AlwaysAllowed.Name);
 
-            var saf = new AlwaysAllowed(defPath);
+            var alwaysAllowed = new AlwaysAllowed(defPath);
 
             // Load items from the given file, or from the default file
-            LoadItems(saf, File.Exists(filePath) ? filePath : defPath);
+            LoadItems(alwaysAllowed, File.Exists(filePath) ? filePath : defPath);
 
             // Save loaded items to the default file, or delete it if there are none
-            saf.SaveContent();
+            alwaysAllowed.SaveContent();
 
-            return saf;
+            return alwaysAllowed;
         }
 
         static void LoadItems(AlwaysAllowed list, String filePath)

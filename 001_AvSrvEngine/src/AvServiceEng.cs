@@ -68,7 +68,7 @@ namespace AvSrvEngine
 		private static readonly ConcurrentQueue<FileStatusData> ScanDataQueue   = new ConcurrentQueue<FileStatusData>();
 		private static readonly ConcurrentQueue<string> FilesToScanQueue        = new ConcurrentQueue<string>();
 
-		private static readonly System.Timers.Timer aTimer = new System.Timers.Timer();
+		private static readonly System.Timers.Timer apTimer = new System.Timers.Timer();
 		private static readonly System.Timers.Timer apRepeatTimer = new System.Timers.Timer();
 		private static readonly System.Timers.Timer apDownloadTimer = new System.Timers.Timer();
 		private static readonly System.Timers.Timer pendingOperationsTimer = new System.Timers.Timer();
@@ -133,7 +133,7 @@ namespace AvSrvEngine
 					Directory.CreateDirectory(Setup.Installation.DatabasePath);
 				}
 
-				var testFiles = Engine.PrepareDefinitionsForLoad(Setup.Installation.DatabasePath);
+				var decodedFiles = Engine.PrepareDefinitionsForLoad(Setup.Installation.DatabasePath);
 				
 				Engine.ApplyPatches(Setup.Installation.DatabasePath);
 				
@@ -143,7 +143,7 @@ namespace AvSrvEngine
 				// the service fetches it, before list.bwl is looked for.
 				Engine.Instance.LoadDatabase(Setup.Installation.DatabasePath, Engine.LoadOptions);
 				SpecialFiles.Load(Path.Combine(Setup.Installation.DatabasePath, "list.bwl"));
-				Engine.CleanupDefinitionFiles(Setup.Installation.DatabasePath, testFiles);
+				Engine.CleanupDefinitionFiles(Setup.Installation.DatabasePath, decodedFiles);
 
 				var backup = Engine.ConditionalDefsBackup(Setup.Installation.DatabasePath);
 
@@ -257,8 +257,8 @@ namespace AvSrvEngine
 			Host.Faulted += OnHostFaulted;
 			Host.UnknownMessageReceived += OnHostUnknownMessageReceived;
 
-			aTimer.Elapsed += OnApTimerEvent;
-			aTimer.Interval = 30; // Milliseconds
+			apTimer.Elapsed += OnApTimerEvent;
+			apTimer.Interval = 30; // Milliseconds
 
 			apRepeatTimer.Elapsed += OnApRepeatedEvent;
 			apRepeatTimer.Interval = 100; // Milliseconds
@@ -1016,7 +1016,7 @@ namespace AvSrvEngine
 					continue;
 				}
 
-				var action = (int)data.Action == 0 ? CleanAction.Quarantine : data.Action;
+				var action = data.Action == CleanAction.Recommended ? CleanAction.Quarantine : data.Action;
 
 				switch (action)
 				{
@@ -1090,7 +1090,7 @@ namespace AvSrvEngine
 
 			Log.Write("CLEANING FILE: " + data.FileDetails.Name);
 
-			var action = (int)data.Action == 0 ? CleanAction.Quarantine : data.Action;
+			var action = data.Action == CleanAction.Recommended ? CleanAction.Quarantine : data.Action;
 
 			switch (action)
 			{
@@ -1338,7 +1338,7 @@ namespace AvSrvEngine
 				Log.Write("ACTIVE PROTECTION DISABLED");
 			}
 
-			aTimer.Enabled = enable;
+			apTimer.Enabled = enable;
 			apRepeatTimer.Enabled = enable;
 		}
 
@@ -1439,7 +1439,7 @@ namespace AvSrvEngine
 
 		public void UpdateAlwaysAllowed(string path)
 		{
-			if (path == "{8532B84C-7DB2-400D-9ED4-726FDC5E6631}")
+			if (path == AlwaysAllowed.Name)
 			{
 				WhiteList.Items.Clear();
 
@@ -1518,9 +1518,7 @@ namespace AvSrvEngine
 				return;
 			}
 
-			var isLocked = Lock();
-
-			if (!isLocked)
+			if (!Lock())
 			{
 				return;
 			}
@@ -1615,9 +1613,7 @@ namespace AvSrvEngine
 				return;
 			}
 
-			var isLocked = Lock();
-
-			if (!isLocked)
+			if (!Lock())
 			{
 				return;
 			}

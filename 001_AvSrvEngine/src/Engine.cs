@@ -5,12 +5,6 @@ using System.Linq;
 using AvRunner;
 using AvSrvEngine.Util;
 using Ionic.Zip;
-using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using AvRunner;
-using AvSrvEngine.Util;
 using CreateIni;
 using Setup;
 
@@ -139,7 +133,7 @@ namespace AvSrvEngine
             // built.
             if (fileName.Length > MaxPath)
                 fileName = fileName.SquashPath(MaxPath);
-            var d = new FileStatusData
+            return new FileStatusData
                     {
                         FileDetails = new FileDetails
                                       {
@@ -155,7 +149,6 @@ namespace AvSrvEngine
                           ScanAnswer = result,
                           CleanResult = CleanAction.None
                     };
-            return d;
         }
 
         public static PreScanFileData CreatePreScanFileData(string fileName)
@@ -386,7 +379,7 @@ namespace AvSrvEngine
             }
             // The last group never meets a change of target inside the loop, so it is queued here.
             toBeDeleted.Add(files.Last());
-            bool patched1 = false, patched2 = false;
+            bool ransomwareRepacked = false, dailyRepacked = false;
             foreach (var fileName in toBeDeleted)
             {
                 var realFileName = Path.GetFileName(fileName);
@@ -397,18 +390,18 @@ namespace AvSrvEngine
                 // patch groups start with those names.
                 if (realFileName.StartsWith("ransomware"))
                 {
-                    if (!patched1)
+                    if (!ransomwareRepacked)
                     {
-                        patched1 = true;
+                        ransomwareRepacked = true;
                         AvServiceEng.Log.Write("Repacking ransomware...", false);
                         DefinitionFile.RepackToZip(dbFolder, actualTarget + patch, "ransomware.zip");
                     }
                 }
                 else if (realFileName.StartsWith("daily"))
                 {
-                    if (!patched2)
+                    if (!dailyRepacked)
                     {
-                        patched2 = true;
+                        dailyRepacked = true;
                         AvServiceEng.Log.Write("Repacking daily...", false);
                         DefinitionFile.RepackToZip(dbFolder, actualTarget + patch, "daily.zip");
                     }

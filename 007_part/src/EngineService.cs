@@ -62,7 +62,7 @@ public sealed class EngineService : ServiceBase
     protected override void OnStart(string[] args)
     {
         // Returns at once so the SCM is not kept waiting while databases load.
-        Task t = Task.Factory.StartNew(StartEngine);
+        Task.Factory.StartNew(StartEngine);
     }
 
     /// <summary>
@@ -102,7 +102,7 @@ public sealed class EngineService : ServiceBase
                     try
                     {
                         Updater databaseUpdater = new Updater();
-                        if ((int)databaseUpdater.UpdateDatabase(false) == -1)
+                        if (databaseUpdater.UpdateDatabase(false) == UpdateResult.Error)
                             AvServiceEng.Log.Write("Unable to update the database.", false);        
                     }
                     catch (Exception uex)

@@ -59,8 +59,7 @@ namespace AvUpdate
         
         public AvSrvEngine.UpdateResult UpdateDatabase(bool force = false)
         {
-            AvSrvEngine.UpdateResult result = UpdateFromOurServer(force);
-            return result;
+            return UpdateFromOurServer(force);
         }
 
         private AvSrvEngine.UpdateResult UpdateFromOurServer(bool force)
