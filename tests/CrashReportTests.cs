@@ -62,11 +62,11 @@ namespace Tests
             Assert.Equal(2, count("STARTED WITH ARGUMENTS"));
             Assert.Equal(1, count("Restarting application..."));
             // Each failure is reported, and AP_Control uploads the logs under the report's id.
-            var ids = Reports().Where(f => f["Text"].Contains("get_ApEnabled")).Select(f => Path.Combine(_reports, f["Id"], "Log.txt")).ToList();
-            Assert.Equal(2, ids.Count);
-            for (int i = 0; i < 100 && !ids.All(File.Exists); i++)
+            var uploadedLogs = Reports().Where(f => f["Text"].Contains("get_ApEnabled")).Select(f => Path.Combine(_reports, f["Id"], "Log.txt")).ToList();
+            Assert.Equal(2, uploadedLogs.Count);
+            for (int i = 0; i < 100 && !uploadedLogs.All(File.Exists); i++)
                 Thread.Sleep(100);
-            Assert.All(ids, l => Assert.Contains("UNHANDLED EXCEPTION", File.ReadAllText(l)));
+            Assert.All(uploadedLogs, l => Assert.Contains("UNHANDLED EXCEPTION", File.ReadAllText(l)));
         }
 
         private bool InstanceFree()

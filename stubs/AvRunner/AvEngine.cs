@@ -58,7 +58,7 @@ namespace AvRunner
             var native = ToNative(options);
             var ret = NativeMethods.cl_scanfile(path, out name, out scanned, _engine, ref native);
             virusName = string.Empty;
-            if (ret == 1)
+            if (ret == (int)ScanResult.Infected)
             {
                 virusName = Marshal.PtrToStringAnsi(name);
                 return ScanResult.Infected;

@@ -18,8 +18,8 @@ namespace Updater
     {
         static int Main(string[] args)
         {
-            var url = Array.IndexOf(args, "-url") + 1;
-            if (url == 0 || url == args.Length)
+            var urlIndex = Array.IndexOf(args, "-url") + 1;
+            if (urlIndex == 0 || urlIndex == args.Length)
             {
                 Console.Error.WriteLine("usage: updater /justcheck -url <url> | <option> -url <url>");
                 return 2;
@@ -29,7 +29,7 @@ namespace Updater
             {
                 string[] offer;
                 using (var client = new WebClient())
-                    offer = client.DownloadString(args[url]).Trim().Split('|');
+                    offer = client.DownloadString(args[urlIndex]).Trim().Split('|');
                 if (Array.IndexOf(args, "/justcheck") >= 0)
                 {
                     var installed = AssemblyName.GetAssemblyName(Path.Combine(folder, LabelSetup.LabelNameNoSpace + ".exe")).Version;

@@ -182,9 +182,9 @@ namespace Helper
         {
             // Creates and initializes the folder. A failure surfaces as ExternalException, not as
             // a return value.
-            var path = GetPath(knownFolder,
-                               KnownFolderFlags.Create | KnownFolderFlags.Init,
-                               defaultUser);
+            GetPath(knownFolder,
+                    KnownFolderFlags.Create | KnownFolderFlags.Init,
+                    defaultUser);
         }
 
         private static string GetPath(SpecialFolder knownFolder, KnownFolderFlags flags, bool defaultUser)
@@ -192,13 +192,13 @@ namespace Helper
             IntPtr ppszPath;
             // new Guid throws FormatException for any entry that is not in GUID form. The cast
             // makes the enum value the index.
-            var num = SHGetKnownFolderPath(new Guid(Guids[(int)knownFolder]), (uint)flags,
-                                           new IntPtr(defaultUser ? -1 : 0), out ppszPath);
+            var hresult = SHGetKnownFolderPath(new Guid(Guids[(int)knownFolder]), (uint)flags,
+                                               new IntPtr(defaultUser ? -1 : 0), out ppszPath);
             // A non-negative HRESULT means success; a negative one is carried as the exception's
             // ErrorCode.
-            if (num >= 0)
+            if (hresult >= 0)
                 return Marshal.PtrToStringUni(ppszPath);
-            throw new ExternalException("Unable to retrieve the known folder path. It may not be available on this system.", num);
+            throw new ExternalException("Unable to retrieve the known folder path. It may not be available on this system.", hresult);
         }
     }
 }

@@ -16,8 +16,7 @@ namespace WarningAvDetection
         {
             try
             {
-                var myCultureInfoLangCode = ChoseLang(CultureInfo.CurrentCulture);
-                return myCultureInfoLangCode;
+                return ChoseLang(CultureInfo.CurrentCulture);
             }
             catch (Exception)
             {

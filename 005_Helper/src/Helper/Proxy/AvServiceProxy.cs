@@ -733,9 +733,7 @@ namespace Helper.Proxy
 			try
 			{
 				var data = File.ReadAllBytes(AvServiceEng.CurrentStateFilePath);
-				var a = BitConverter.ToInt32(data, 0);
-
-				return (AvState) a;
+				return (AvState) BitConverter.ToInt32(data, 0);
 			}
 			catch (Exception ex)
 			{
