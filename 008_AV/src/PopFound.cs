@@ -131,7 +131,7 @@ namespace AV
             get
             {
                 CreateParams cParams = base.CreateParams;
-                cParams.ExStyle |= 0x02000000;	// this means WS_EX_COMPOSITED, double-buffering everything.
+                cParams.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cParams;
             }
         }

@@ -64,7 +64,7 @@ namespace AV
 				CreateParams createParams = base.CreateParams;
 				// Paints the form and its children in one double-buffered pass, so transparent
 				// controls over the background image don't flicker.
-				createParams.ExStyle |= 0x2000000; //WS_EX_COMPOSITED
+				createParams.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
 				return createParams;
 			}
 		}

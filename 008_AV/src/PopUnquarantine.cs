@@ -14,7 +14,7 @@ namespace AV
                 // Composited painting double-buffers all child controls together, so they don't
                 // flicker over the stretched background image.
                 CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x02000000; // Turn on WS_EX_COMPOSITED
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }

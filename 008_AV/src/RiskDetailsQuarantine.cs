@@ -86,7 +86,7 @@ namespace AV
         // Sets WS_EX_COMPOSITED, so Windows paints the form and all child controls in one
         // double-buffered pass. This keeps the labels from flickering over the stretched
         // background image.
-        cp.ExStyle |= 0x02000000;
+        cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
         return cp;
       }
     }

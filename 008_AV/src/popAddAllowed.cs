@@ -39,9 +39,8 @@ namespace AV
 			{
 				// WS_EX_COMPOSITED paints the form and its children together, double-buffered, to
 				// stop flicker of the transparent controls.
-				const int ws_ex_composited = 0x2000000;
 				CreateParams windowParams = base.CreateParams;
-				windowParams.ExStyle = windowParams.ExStyle | ws_ex_composited;
+				windowParams.ExStyle = windowParams.ExStyle | UnsafeNativeMethods.WS_EX_COMPOSITED;
 				return windowParams;
 			}
 		}

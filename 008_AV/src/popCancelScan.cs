@@ -42,7 +42,7 @@ namespace AV
                 CreateParams cp = base.CreateParams;
                 // Composited painting double-buffers the form together with its children, so the
                 // labels and buttons don't flicker over the stretched background.
-                cp.ExStyle |= 0x02000000;  // Turn on WS_EX_COMPOSITED
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }

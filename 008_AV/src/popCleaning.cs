@@ -35,7 +35,7 @@ namespace AV
 			get
 			{
 				CreateParams cp = base.CreateParams;
-				cp.ExStyle |= 0x02000000; //win8 trick, need to prevent window paint cycle
+				cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED; //win8 trick, need to prevent window paint cycle
 				return cp;
 			}
 		}

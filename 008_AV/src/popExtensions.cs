@@ -39,10 +39,10 @@ namespace AV
             get
             {
                 var cp = base.CreateParams;
-                // 0x02000000 is WS_EX_COMPOSITED, so Windows paints the form and all its child
-                // controls double-buffered, bottom to top. This cuts flicker on the stretched
+                // WS_EX_COMPOSITED makes Windows paint the form and all its child controls
+                // double-buffered, bottom to top. This cuts flicker on the stretched
                 // background image.
-                cp.ExStyle |= 0x02000000;
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }

@@ -14,7 +14,7 @@ namespace AV
                 CreateParams cp = base.CreateParams;
                 // Composites the form and its children in one double-buffered pass, so the
                 // stretched background image does not flicker behind the controls.
-                cp.ExStyle |= 0x02000000; // Turn on WS_EX_COMPOSITED 
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }

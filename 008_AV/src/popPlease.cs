@@ -26,7 +26,7 @@ namespace AV {
             get {
                 var cp = base.CreateParams;
                 // OR adds one extended style bit and keeps every style the base form already set.
-                cp.ExStyle |= 0x02000000;
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }

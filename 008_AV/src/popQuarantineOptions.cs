@@ -51,7 +51,7 @@ namespace AV {
 		{
 			get {
 				var cp = base.CreateParams;
-				cp.ExStyle |= 0x02000000;
+				cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
 				return cp;
 			}
 		}

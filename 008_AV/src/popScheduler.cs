@@ -60,7 +60,7 @@ namespace AV
                 // WS_EX_COMPOSITED makes Windows paint the form and all its child controls
                 // double-buffered, bottom to top. This cuts flicker over the stretched background
                 // image and transparent panels.
-                cp.ExStyle |= 0x02000000;  //WS_EX_COMPOSITED       
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }

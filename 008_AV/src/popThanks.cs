@@ -26,7 +26,7 @@ namespace AV
                 CreateParams pm = base.CreateParams;
                 // WS_EX_COMPOSITED: the window and its children paint double-buffered, reducing
                 // flicker over the background image.
-                pm.ExStyle |= 0x02000000;
+                pm.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return pm;
             }
         }
