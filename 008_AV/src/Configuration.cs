@@ -40,8 +40,7 @@ namespace AV
 
                 using (TextReader tr = new StreamReader(_location))
                 {
-                    var tmp = tr.ReadToEnd();
-                    confStr = c.DecryptStringAes(tmp);
+                    confStr = c.DecryptStringAes(tr.ReadToEnd());
                 }
 
                 ParseConfig(confStr);
@@ -111,8 +110,7 @@ namespace AV
             using (TextWriter tw = new StreamWriter(_location, false))
             {
                 var c = new Crypto();
-                var str = c.EncryptStringAes(sb.ToString());
-                tw.Write(str);
+                tw.Write(c.EncryptStringAes(sb.ToString()));
             }
         }
     }

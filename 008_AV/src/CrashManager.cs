@@ -113,12 +113,12 @@ namespace AV
 
             // The same braced id goes to the log upload and to the stats, so the two can be
             // matched.
-            string threatGuid = Guid.NewGuid().ToString("B");
+            string reportId = Guid.NewGuid().ToString("B");
 
             // The handle is closed at once and the upload is not waited for.
-            Process.Start(AppDomain.CurrentDomain.BaseDirectory + "\\AP_Control.exe", "uploadlogs:" + threatGuid).Close();
+            Process.Start(AppDomain.CurrentDomain.BaseDirectory + "\\AP_Control.exe", "uploadlogs:" + reportId).Close();
 
-            AdditionalStats stats = new AdditionalStats(AdditionalStats.WhatStats.Crash, Helper.Global.IsRegistered, reportText, threatGuid);
+            AdditionalStats stats = new AdditionalStats(AdditionalStats.WhatStats.Crash, Helper.Global.IsRegistered, reportText, reportId);
             stats.Send(false);
         }
 

@@ -24,7 +24,7 @@ namespace AV
             canvas.SetResolution(original.HorizontalResolution, original.VerticalResolution);
 
             Graphics g = Graphics.FromImage(canvas);
-            g.DrawImage((Image)original,
+            g.DrawImage(original,
                         new Rectangle(new Point(0, 0), canvas.Size),
                         new Rectangle(new Point(0, 0), canvas.Size),
                         GraphicsUnit.Pixel);

@@ -38,8 +38,7 @@ namespace AV
                 // Kept so that Update can later run the updater without asking the back office
                 // again.
                 Global.UpdateServerUrl = updateUrl;
-                var startInfo = String.Format("/justcheck -url {0}", Global.UpdateServerUrl);
-                Process updateProcess = Process.Start(_updaterModulePath, startInfo);
+                Process updateProcess = Process.Start(_updaterModulePath, String.Format("/justcheck -url {0}", Global.UpdateServerUrl));
                 updateProcess.WaitForExit();
                 string exitCode = updateProcess.ExitCode.ToString();
                 updateProcess.Close();

@@ -396,7 +396,7 @@ namespace AV
                 Global.Proxy.DeleteFromHistory(removeFromList);
             }
         }
-        private void listScan_SelectedItemsChanged(object sender, AV.ListView.ClickEventArgs e)
+        private void list_SelectedIndexChanged(object sender, AV.ListView.ClickEventArgs e)
         {
             // An ItemIndex of -1 means no row was hit, which leaves the decision to the list's own
             // selection.
@@ -516,7 +516,7 @@ namespace AV
             list.Padding = new Padding(5, 0, 0, 0);
             list.MouseDown += new System.Windows.Forms.MouseEventHandler(list_MouseDown);
             list.DoubleClick += new System.EventHandler(list_DoubleClick);
-            list.SelectedIndexChanged += new AV.ListView.GlacialList.ClickedEventHandler(listScan_SelectedItemsChanged);
+            list.SelectedIndexChanged += new AV.ListView.GlacialList.ClickedEventHandler(list_SelectedIndexChanged);
             this.SuspendLayout();
             this.Controls.Add(list);
             this.ResumeLayout();

@@ -468,8 +468,7 @@ namespace AV
             {
                 Cursor = Cursors.WaitCursor;
 
-                // Despite its name, this collects quarantine paths to delete.
-                var toRestore = new List<string>();
+                var toDelete = new List<string>();
                 foreach (GLItem item in list.CheckedItems())
                 {
                     var quarantinedItem = (QuarantineItem)item.Tag;
@@ -478,10 +477,10 @@ namespace AV
                         continue;
                     }
 
-                    toRestore.Add(quarantinedItem.QuarantinePath);
+                    toDelete.Add(quarantinedItem.QuarantinePath);
                 }
 
-                Global.Proxy.DeleteFromQuarantine(toRestore);
+                Global.Proxy.DeleteFromQuarantine(toDelete);
                 list.BeginUpdate();
                 // CheckedItems is read again, and it yields the same rows gathered above because
                 // nothing changed their checks in between.

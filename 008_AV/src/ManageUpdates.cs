@@ -123,8 +123,7 @@ namespace AV
             {
                 lbUpdate.Text = msgMinutes;
             }
-            int upInterval = Global.Settings.DefinitionsUpdateInterval;
-            lbFrequency.Text = GetUpdateFrequencyString(upInterval);
+            lbFrequency.Text = GetUpdateFrequencyString(Global.Settings.DefinitionsUpdateInterval);
             // The service-start note is appended after the interval text, so it must follow the
             // assignment above.
             if (Global.Settings.CheckForUpdatesOnServiceStart)

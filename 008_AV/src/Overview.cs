@@ -162,15 +162,12 @@ namespace AV
     private void btnScan_BtnClick(object sender, EventArgs e)
     {
       SetTextcScanType();
-      var itemText = _itemText;
+      if ("custom".Equals(_itemText))
       {
-        if ("custom".Equals(itemText))
-        {
-          BaseFrm.ShowPage(Page.Scan);
-          return;
-        }
-        BaseFrm.PgScan.btnScanNow_BtnClick(e, e);
+        BaseFrm.ShowPage(Page.Scan);
+        return;
       }
+      BaseFrm.PgScan.btnScanNow_BtnClick(e, e);
     }
 
     internal void UpdateGui()
@@ -408,9 +405,7 @@ namespace AV
 
       // The setting is written first because the engine, the tray and UpdateGui all read
       // Global.Settings.ApEnabled afterwards.
-      bool newState = !Global.Settings.ApEnabled;
-
-      Global.Settings.ApEnabled = newState;
+      Global.Settings.ApEnabled = !Global.Settings.ApEnabled;
 
       Global.Proxy.SetApEnable(Global.Settings.ApEnabled);
       BaseFrm.TrayIcon.SetApEnabled(Global.Settings.ApEnabled);

@@ -22,7 +22,7 @@ namespace AV
             get
             {
                 var cp = base.CreateParams;
-                cp.ExStyle |= 0x02000000;  // Turn on WS_EX_COMPOSITED
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }
@@ -58,7 +58,7 @@ namespace AV
             lbFirstScan.StateCommon.TextColor = Skin.GlobalTextColor;
         }
 
-        private void PopUpdate_Shown(object send, EventArgs e)
+        private void PopUpdate_Shown(object sender, EventArgs e)
         {
             // Raised only for the length of this handler, so the dialog comes to the front once
             // without staying above other windows.

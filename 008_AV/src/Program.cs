@@ -300,8 +300,7 @@ namespace AV
 
                     var s = par[1].Replace(".exe", "");
                     int n = -1;
-                    bool v = int.TryParse(s, out n);
-                    if(!v)
+                    if(!int.TryParse(s, out n))
                     {
                         return -1;
                     }

@@ -137,7 +137,7 @@ namespace AV
             }
             BaseFrm.UnDimAll();
 
-            ScanType scanTypeStruct = null;
+            ScanType selectedScan = null;
 
             // The scan type comes from the overview page's dropdown, not from this page's radio
             // buttons. For any text other than quick, deep or custom, no scan starts, but the page
@@ -146,19 +146,19 @@ namespace AV
             switch (scanType)
             {
                 case "quick":
-                    scanTypeStruct = new ScanType(ScanTypes.Quick);
+                    selectedScan = new ScanType(ScanTypes.Quick);
                     break;
                 case "deep":
-                    scanTypeStruct = new ScanType(ScanTypes.Deep);
+                    selectedScan = new ScanType(ScanTypes.Deep);
                     break;
                 case "custom":
-                    scanTypeStruct = new ScanType(ScanTypes.Custom);
+                    selectedScan = new ScanType(ScanTypes.Custom);
                     break;
             }
 
-            if (scanTypeStruct != null)
+            if (selectedScan != null)
             {
-                BaseFrm.PgScanInProgress.StartScan(scanTypeStruct, RunTypes.Manual);
+                BaseFrm.PgScanInProgress.StartScan(selectedScan, RunTypes.Manual);
             }
 
             BaseFrm.ShowPage(Page.ScanInProgress);
@@ -303,10 +303,10 @@ namespace AV
                 // calling UpdateGui.
                 list.Items.Clear();
 
-                using (TextReader tw = new StreamReader(Helper.Helper.ScanFolderListFile))
+                using (TextReader reader = new StreamReader(Helper.Helper.ScanFolderListFile))
                 {
                     string line;
-                    while ((line = tw.ReadLine()) != null)
+                    while ((line = reader.ReadLine()) != null)
                     {
                     	GLItem glItem = new GLItem();
 

@@ -368,8 +368,7 @@ namespace AV
                 return;
             // Also wired to the Risk details button. Multiselect is off, so the first selected row
             // is the only one.
-            var data = (FileStatusData)list.SelectedItems[0].Tag;
-            ShowDetails(data);
+            ShowDetails((FileStatusData)list.SelectedItems[0].Tag);
         }
 
         public void ShowDetails(FileStatusData data)

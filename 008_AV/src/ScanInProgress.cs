@@ -279,21 +279,21 @@ namespace AV
         /// </summary>
         private void OnPutToList(FileStatusData data)
         {
-            var e1 = new ListView.GLItem();
-            e1.SubItems.Add(ScanFinished.GetRecommendedAction(data));
-            e1.SubItems.Add(data.MalwareInfo.Name);
-            e1.SubItems.Add(data.MalwareInfo.Type.ToUpper());
-            e1.SubItems.Add(new ListView.GLSubItem { ImageIndex = MalwareData.GetRiskLevel(data.MalwareInfo.Type) - 1 });
-            e1.SubItems.Add(data.FileDetails.Name);
+            var item = new ListView.GLItem();
+            item.SubItems.Add(ScanFinished.GetRecommendedAction(data));
+            item.SubItems.Add(data.MalwareInfo.Name);
+            item.SubItems.Add(data.MalwareInfo.Type.ToUpper());
+            item.SubItems.Add(new ListView.GLSubItem { ImageIndex = MalwareData.GetRiskLevel(data.MalwareInfo.Type) - 1 });
+            item.SubItems.Add(data.FileDetails.Name);
 
-            e1.Tag = data;
-            e1.SetChecked(true);
+            item.Tag = data;
+            item.SetChecked(true);
             data.Checked = true;
             data.Action = CleanAction.None;
             MalwareData.AdjustCleaningAction(data);
             data.CleanResult = CleanAction.None;
 
-            list.Items.Add(e1);
+            list.Items.Add(item);
             // Keeps the newest threat in view.
             list.SetScroll(list.Items.Count - 1);
             list.Invalidate();

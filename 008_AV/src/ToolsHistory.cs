@@ -76,7 +76,7 @@ namespace AV
             // row's Tag, and the clear handler casts Tag back to ScannerBase, so a row's Tag must
             // always hold a scanner.
             var cookies = new History.ExplorerCookies(bgClean);
-            var othSesCookies = new History.ExplorerMru(bgClean);
+            var explorerMru = new History.ExplorerMru(bgClean);
             var fntCache = new History.FontsCache(bgClean);
             var ieCache = new History.IeCache(bgClean);
             var recent = new History.Recent(bgClean);
@@ -95,7 +95,7 @@ namespace AV
 
             var item2 = new ListView.GLItem(Strings.TxtExplorerMRU);
             item2.SetChecked(true);
-            item2.Tag = othSesCookies;
+            item2.Tag = explorerMru;
             item2.SubItems.Add(Strings.TxtClearsMostRecent);
 
             var item3 = new ListView.GLItem(Strings.TxtFontCache);
@@ -146,8 +146,8 @@ namespace AV
             cookies.ItemFound += OnItemFound;
             cookies.ItemDeleted += OnItemDeleted;
 
-            othSesCookies.ItemFound += OnItemFound;
-            othSesCookies.ItemDeleted += OnItemDeleted;
+            explorerMru.ItemFound += OnItemFound;
+            explorerMru.ItemDeleted += OnItemDeleted;
 
             fntCache.ItemFound += OnItemFound;
             fntCache.ItemDeleted += OnItemDeleted;

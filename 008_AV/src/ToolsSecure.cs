@@ -128,11 +128,7 @@ lbSecureFileEraser.StateCommon.TextColor = lbHelp.StateCommon.TextColor = lbPerh
 
         private void InstallUninstallKey(bool install)
         {
-            var exePath = Application.ExecutablePath;
-            var fileInfo = new System.IO.FileInfo(exePath);
-            string dirPath = fileInfo.DirectoryName;
-
-            var path = System.IO.Path.Combine(dirPath, "secdel.exe");
+            var path = System.IO.Path.Combine(new System.IO.FileInfo(Application.ExecutablePath).DirectoryName, "secdel.exe");
             var startInfo = new ProcessStartInfo(path);
             if (Helper.Helper.VistaAndAbove)
             {

@@ -141,7 +141,7 @@ namespace AV
             BaseFrm.MinimazeForm();
         }
 
-        private void ToolsPCExplorer_MouseDown(object sender, MouseEventArgs e)
+        private void ToolsStartUp_MouseDown(object sender, MouseEventArgs e)
         {
             BaseFrm.MoveMouse(e);
         }
@@ -365,8 +365,7 @@ namespace AV
                     foreach (String element in key.GetValueNames())
                     {
                         var entry = new StartupEntree(EntreeLocation.Registry);
-                        var command = key.GetValue(element).ToString();
-                        entry.CompleteCommand(command);
+                        entry.CompleteCommand(key.GetValue(element).ToString());
                         // FileName holds the view tag "X32" or "X64", not a file name. Enable and
                         // Disable use it to reopen the same view.
                         entry.FileName = "X32";
@@ -404,8 +403,7 @@ namespace AV
                         foreach (String element in keyx64.GetValueNames())
                         {
                             var entry = new StartupEntree(EntreeLocation.Registry);
-                            var command = keyx64.GetValue(element).ToString();
-                            entry.CompleteCommand(command);
+                            entry.CompleteCommand(keyx64.GetValue(element).ToString());
                             entry.FileName = "X64";
                             entry.FilePath = Path.Combine(keyx64.ToString(), element);
                             entry.Description = element;
@@ -678,16 +676,16 @@ namespace AV
                         break;
                     case StartupCurrentUser:
                     case StartupAllUsers:
-                        var item = entry.FilePath;
+                        var shortcutPath = entry.FilePath;
                         // A missing file is skipped but still marked disabled below.
-                        if (!File.Exists(item))
+                        if (!File.Exists(shortcutPath))
                             break;
                         else
-                            File.SetAttributes(item, FileAttributes.Normal);
+                            File.SetAttributes(shortcutPath, FileAttributes.Normal);
                         // Only .lnk files are moved aside. .exe and .disabled files stay in place.
-                        if (Path.GetExtension(item) == ".lnk")
+                        if (Path.GetExtension(shortcutPath) == ".lnk")
                         {
-                            _disabledShortcuts.Add(item, entry.Location);
+                            _disabledShortcuts.Add(shortcutPath, entry.Location);
                         }
                         break;
                     case TaskScheduler:
@@ -717,20 +715,18 @@ namespace AV
         /// </summary>
         private int RunStartupTool(String nameOfTheFileWhichContainsItemsToChange)
         {
-            string fullName = System.Windows.Forms.Application.ExecutablePath;
-            string directoryName = Path.GetDirectoryName(fullName);
-            string path = Path.Combine(directoryName, "TaskTool.exe");
-            var emProcessInfo = new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true };
+            string path = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "TaskTool.exe");
+            var startInfo = new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true };
             if (Helper.Helper.VistaAndAbove)
             {
-                emProcessInfo.Verb = "runas";
+                startInfo.Verb = "runas";
             }
-            var emProg = new System.Diagnostics.Process { EnableRaisingEvents = true, StartInfo = emProcessInfo };
+            var process = new System.Diagnostics.Process { EnableRaisingEvents = true, StartInfo = startInfo };
             try
             {
-                emProg.Start();
-                emProg.WaitForExit();
-                return emProg.ExitCode;
+                process.Start();
+                process.WaitForExit();
+                return process.ExitCode;
             }
             catch (Exception)
             {
@@ -738,7 +734,7 @@ namespace AV
             }
             finally
             {
-                emProg.Dispose();
+                process.Dispose();
             }
         }
 
@@ -1085,7 +1081,7 @@ namespace AV
             this.DoubleBuffered = true;
             this.Name = "ToolsStartUp";
             this.Size = new Size(850, 550);
-            this.MouseDown += new MouseEventHandler(this.ToolsPCExplorer_MouseDown);
+            this.MouseDown += new MouseEventHandler(this.ToolsStartUp_MouseDown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.tfpPhone.ResumeLayout(false);
             this.tfpPhone.PerformLayout();

@@ -19,7 +19,7 @@ namespace AV
 
         private Buttons.TabSettings bnCancel;
         private Buttons.TabSettings bnYes;
-        private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel lbNoUpdate;
+        private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel lbPrompt;
 
         public UsbInserted(string label)
         {
@@ -33,9 +33,9 @@ namespace AV
             // A drive with no volume label gets the generic prompt; otherwise the label fills the
             // {0} placeholder.
             if (string.IsNullOrEmpty(label))
-                lbNoUpdate.Text = string.Format(AV.Translation.Strings.USB_device_detected__do_you_want_to_start_a_scan);
+                lbPrompt.Text = string.Format(AV.Translation.Strings.USB_device_detected__do_you_want_to_start_a_scan);
             else
-                lbNoUpdate.Text = string.Format(AV.Translation.Strings.USB_device_labeled_0_detected__do_you_want_to_start_a_scan, label);
+                lbPrompt.Text = string.Format(AV.Translation.Strings.USB_device_labeled_0_detected__do_you_want_to_start_a_scan, label);
         }
 
         protected override CreateParams CreateParams
@@ -45,21 +45,21 @@ namespace AV
                 CreateParams cp = base.CreateParams;
                 // Composited painting draws all child controls together over the stretched
                 // background, which avoids flicker.
-                cp.ExStyle |= 0x02000000; // WS_EX_COMPOSITED
+                cp.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return cp;
             }
         }
 
         private void SetSkin()
         {
-            lbNoUpdate.StateCommon.TextColor = Skin.GlobalTextColor;
+            lbPrompt.StateCommon.TextColor = Skin.GlobalTextColor;
         }
 
-        private void PopUpdate_Shown(object sender, EventArgs e)
+        private void UsbInserted_Shown(object sender, EventArgs e)
         {
         }
 
-        private void PopUpdate_FormClosing(object sender, FormClosingEventArgs e)
+        private void UsbInserted_FormClosing(object sender, FormClosingEventArgs e)
         {
             
         }
@@ -69,13 +69,12 @@ namespace AV
             Close();
         }
 
-        private void PopUpdate_Load(object sender, EventArgs e)
+        private void UsbInserted_Load(object sender, EventArgs e)
         {
             // Place the form at the bottom right of the primary screen, 10 px from the right edge
             // and 10 px above the taskbar. For example, a 1920x1080 screen with a 1040 px working
             // area gives a 40 px taskbar; a 400x150 form then lands at (1510, 880).
-            System.Drawing.Rectangle desktopBounds = Screen.PrimaryScreen.Bounds;
-            int taskbarHeight = (desktopBounds.Height - Screen.PrimaryScreen.WorkingArea.Height);
+            int taskbarHeight = (Screen.PrimaryScreen.Bounds.Height - Screen.PrimaryScreen.WorkingArea.Height);
 
             DesktopLocation = new Point(Screen.PrimaryScreen.Bounds.Width - Width-10, Screen.PrimaryScreen.Bounds.Height - taskbarHeight - Height-10);
         }
@@ -84,7 +83,7 @@ namespace AV
         {
             // The popup closes before the scan starts.
             Close();
-            new Action<string>(StartScan).Invoke(FolderToScan);
+            StartScan(FolderToScan);
         }
 
         private void StartScan(string dirName)
@@ -120,7 +119,7 @@ namespace AV
         {
             this.bnYes = new AV.Buttons.TabSettings();
             this.bnCancel = new AV.Buttons.TabSettings();
-            this.lbNoUpdate = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
+            this.lbPrompt = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             this.SuspendLayout();
             // 
             // bnYes
@@ -153,19 +152,19 @@ namespace AV
             this.bnCancel.TabIndex = 12;
             this.bnCancel.BtnClick += new System.EventHandler(this.bnCancel_BtnClick);
             // 
-            // lbNoUpdate
+            // lbPrompt
             // 
-            this.lbNoUpdate.AutoEllipsis = true;
-            this.lbNoUpdate.AutoSize = false;
-            this.lbNoUpdate.Font = new System.Drawing.Font("Trebuchet MS", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lbNoUpdate.ForeColor = System.Drawing.Color.White;
-            this.lbNoUpdate.Location = new System.Drawing.Point(25, 48);
-            this.lbNoUpdate.Name = "lbNoUpdate";
-            this.lbNoUpdate.Size = new System.Drawing.Size(350, 54);
-            this.lbNoUpdate.StateCommon.Font = new System.Drawing.Font("Trebuchet MS", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lbNoUpdate.StateCommon.TextColor = System.Drawing.Color.White;
-            this.lbNoUpdate.Text = "USB device labeled {0} detected, do you want to start scan?";
-            this.lbNoUpdate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbPrompt.AutoEllipsis = true;
+            this.lbPrompt.AutoSize = false;
+            this.lbPrompt.Font = new System.Drawing.Font("Trebuchet MS", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbPrompt.ForeColor = System.Drawing.Color.White;
+            this.lbPrompt.Location = new System.Drawing.Point(25, 48);
+            this.lbPrompt.Name = "lbPrompt";
+            this.lbPrompt.Size = new System.Drawing.Size(350, 54);
+            this.lbPrompt.StateCommon.Font = new System.Drawing.Font("Trebuchet MS", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbPrompt.StateCommon.TextColor = System.Drawing.Color.White;
+            this.lbPrompt.Text = "USB device labeled {0} detected, do you want to start scan?";
+            this.lbPrompt.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // UsbInserted
             // 
@@ -174,7 +173,7 @@ namespace AV
             this.BackgroundImage = global::AV.Properties.Resources.small_popup;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(400, 150);
-            this.Controls.Add(this.lbNoUpdate);
+            this.Controls.Add(this.lbPrompt);
             this.Controls.Add(this.bnYes);
             this.Controls.Add(this.bnCancel);
             this.DoubleBuffered = true;
@@ -184,9 +183,9 @@ namespace AV
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "popUpdate";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PopUpdate_FormClosing);
-            this.Load += new System.EventHandler(this.PopUpdate_Load);
-            this.Shown += new System.EventHandler(this.PopUpdate_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UsbInserted_FormClosing);
+            this.Load += new System.EventHandler(this.UsbInserted_Load);
+            this.Shown += new System.EventHandler(this.UsbInserted_Shown);
             this.ResumeLayout(false);
 
         }

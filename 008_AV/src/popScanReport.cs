@@ -146,8 +146,7 @@ namespace AV {
         private void btnRiskDetails_BtnClick(object sender, EventArgs e) {
             // Assumes one row is selected. This holds because the button stays disabled until
             // list_SelectedIndexChanged reports a row, and multiselect is off, so [0] is that row.
-            AvSrvEngine.FileStatusData SelectedFile = (AvSrvEngine.FileStatusData)this.list.SelectedItems[0].Tag;
-            PopRiskDetails report = new PopRiskDetails(SelectedFile);
+            PopRiskDetails report = new PopRiskDetails((AvSrvEngine.FileStatusData)this.list.SelectedItems[0].Tag);
             report.ShowDialog();
         }
 

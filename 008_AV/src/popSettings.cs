@@ -431,10 +431,9 @@ namespace AV
             get
             {
                 var baseParams = base.CreateParams;
-                // 0x2000000 is WS_EX_COMPOSITED. Windows paints this window and all its children
-                // bottom to top in one double-buffered pass.
-                const int cstyleDoubleClicks = 0x2000000;
-                baseParams.ExStyle |= cstyleDoubleClicks;
+                // WS_EX_COMPOSITED: Windows paints this window and all its children bottom to top
+                // in one double-buffered pass.
+                baseParams.ExStyle |= UnsafeNativeMethods.WS_EX_COMPOSITED;
                 return baseParams;
             }
         }
@@ -617,12 +616,12 @@ namespace AV
 
         private void btnExtensions_BtnClick(object sender, EventArgs e)
         {
-            var _f = new popExtensions(_extensions);
+            var extensionsDialog = new popExtensions(_extensions);
 
             // A cancelled extension dialog leaves _extensions untouched.
-            if (_f.ShowDialog() == DialogResult.OK)
+            if (extensionsDialog.ShowDialog() == DialogResult.OK)
             {
-                _extensions = _f.Extensions;
+                _extensions = extensionsDialog.Extensions;
                 btnApplySO.Enabled = btnApply.Enabled = ValidateApply();
             }
         }
