@@ -82,12 +82,12 @@ namespace AV.Buttons
                 MouseOver(this.btn, null);
 
           
-            // A tooltip is built on every hover from the text at that moment, so a changed Text
-            // shows on the next hover. Any error here is swallowed, so hovering never throws.
+            // The tooltip text is set on every hover from the text at that moment, so a changed
+            // Text shows on the next hover. Any error here is swallowed, so hovering never throws.
             try
             {
-                this._toolTip1?.Dispose();
-                this._toolTip1 = new ToolTip();
+                if (this._toolTip1 == null)
+                    this._toolTip1 = new ToolTip();
                 this._toolTip1.SetToolTip(this.btn, this.btn.Text);
                 this._toolTip1.ShowAlways = true;
                 this._toolTip1.Active = true;
@@ -103,9 +103,10 @@ namespace AV.Buttons
             {
                 components.Dispose();
             }
-            if (disposing)
+            if (disposing && (_toolTip1 != null))
             {
-                this._toolTip1?.Dispose();
+                _toolTip1.Dispose();
+                _toolTip1 = null;
             }
             base.Dispose(disposing);
         }
