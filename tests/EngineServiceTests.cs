@@ -160,6 +160,11 @@ namespace Tests
             WaitFor(() => quarantineUpdated, "QuarantineUpdated after the restore");
             Assert.Equal(Eicar, File.ReadAllText(quarantined));
             Assert.False(File.Exists(item.QuarantinePath));
+
+            // A list of files to clean that holds another type is refused.
+            using (var file = File.Create(AvServiceProxy.CleaningPath))
+                new BinaryFormatter().Serialize(file, new List<string> { quarantined });
+            Assert.Null(AvServiceEng.DeserializeValues(AvServiceProxy.CleaningPath));
         }
 
         [Fact]
@@ -176,7 +181,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AbortEndsAScan()
+        public void AbortOrAFailureOnTheWayEndsAScan()
         {
             // /usr holds over 100000 files here (Mono alone brings tens of thousands).
             File.WriteAllLines(Helper.Helper.ScanFolderListFile, new[] { "/usr*True" });
@@ -191,6 +196,21 @@ namespace Tests
             WaitFor(() => finished && File.Exists(AvServiceEng.LastScanHistoryFilePath), "the aborted scan ends and saves its statistics");
             Assert.Equal(AvState.ScanFinished, _proxy.GetState());
             Assert.InRange(HistoryFile.Load(AvServiceEng.LastScanHistoryFilePath).TotalScanned, 1, 20000);
+
+            // The statistics cannot be written: the scan still ends.
+            File.Delete(AvServiceEng.LastScanHistoryFilePath);
+            Directory.CreateDirectory(AvServiceEng.LastScanHistoryFilePath);
+            try
+            {
+                int preScans;
+                Write("a.com", Eicar);
+                Scan(out preScans);
+                Assert.Equal(AvState.ScanFinished, _proxy.GetState());
+            }
+            finally
+            {
+                Directory.Delete(AvServiceEng.LastScanHistoryFilePath);
+            }
         }
 
         [Fact]
@@ -225,6 +245,10 @@ namespace Tests
             Assert.False(File.Exists(path));
             Assert.Null(_proxy.ScanFile(path, RunTypes.Manual, CleanAction.Delete));
             Assert.Equal(AvState.ScanFinished, _proxy.GetState());
+
+            // A path over 250 characters with no backslash, as every long one under Mono, keeps its name.
+            var longPath = Write(Path.Combine(new string('d', 200), new string('f', 60) + ".txt"), "nothing here");
+            Assert.Equal(longPath, _proxy.ScanFile(longPath, RunTypes.Manual, CleanAction.Delete).FileDetails.Name);
         }
 
         [Fact]
@@ -263,6 +287,18 @@ namespace Tests
             File.Delete(report);
             FileStatusData completed = null;
             _proxy.CleanFileCompleted += d => completed = d;
+
+            // A file that cannot be read into the quarantine is kept.
+            data.Action = CleanAction.Quarantine;
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                _proxy.CleanFile(data);
+                WaitFor(() => completed != null, "CleanFileCompleted");
+            }
+            Assert.Equal(CleanAction.Error, completed.CleanResult);
+            Assert.True(File.Exists(path));
+
+            completed = null;
             data.Action = CleanAction.Delete;
             _proxy.CleanFile(data);
             WaitFor(() => completed != null, "CleanFileCompleted");

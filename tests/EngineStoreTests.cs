@@ -63,6 +63,7 @@ namespace Tests
             Assert.False(file.Match("/any/setup.exe.bak"));
             Assert.True(new ExcludedItem("eicar*.co?", AlwaysAllowedType.File).Match("/home/u/eicar2.com"));
             Assert.False(new ExcludedItem("eicar*.co?", AlwaysAllowedType.File).Match("/home/eicar/x.com"));
+            Assert.True(new ExcludedItem("eicar.com*", AlwaysAllowedType.File).Match("/home/u/eicar.com"));
             Assert.True(new ExcludedItem("/data/a.exe", AlwaysAllowedType.Path).Match("/DATA/A.EXE"));
             // A duplicate is the same kind and value in any case (the quarantine's restore adds none).
             Assert.Contains(new ExcludedItem("/DATA/*.TMP", AlwaysAllowedType.Path), items);

@@ -327,7 +327,7 @@ namespace AvSrvEngine
 
 			try
 			{
-				fileName = ApQueue.Dequeue();
+				lock (ApQueue) fileName = ApQueue.Dequeue();
 
 				if (!File.Exists(fileName))
 					return;
@@ -590,7 +590,7 @@ namespace AvSrvEngine
 
 			IsApBusy = true;
 
-			lock(this) ApQueue.Enqueue(path);	
+			lock(ApQueue) ApQueue.Enqueue(path);	
 			
 			IsApBusy = false;
 		}
@@ -608,8 +608,12 @@ namespace AvSrvEngine
 			// Create new data object for report
 			var data = Engine.CreateFileStatusDataSer(result, fileName, virusName);
 
-			HistoryFile.FoundCount++;
-			HistoryFile.IssueFiles.Add(data);
+			// Several scanning threads report at once.
+			lock (this)
+			{
+				HistoryFile.FoundCount++;
+				HistoryFile.IssueFiles.Add(data);
+			}
 			data.ScannedSoFar = HistoryFile.TotalScanned;
 
 			ScanDataQueue.Enqueue(data);
@@ -933,6 +937,9 @@ namespace AvSrvEngine
 				break;
 			} 
 
+			// Without a quarantine copy the file is kept.
+			if (retry == 0) return false;
+
 			var filePath = data.FileDetails.Name;
 
 			if (!FileOperation.SilentDelete(filePath))
@@ -1158,6 +1165,8 @@ namespace AvSrvEngine
 				return;
 			}
 
+			var prevOptions = Engine.ScanOptions;
+
 			try
 			{
 				if (!Directory.Exists(Settings.TempDir))
@@ -1180,7 +1189,6 @@ namespace AvSrvEngine
 				WriteState();
 				OnAvStateChanged();
 
-				var prevOptions = Engine.ScanOptions;
 				if (typeOfScan == ScanTypes.Quick)
 				{
 					Engine.ScanOptions = (ScanOptions)16951;
@@ -1271,6 +1279,14 @@ namespace AvSrvEngine
 			catch (Exception ex)
 			{
 				Log.Write(String.Format("ScanFolder: {0}", ex.Message));
+				// The scan is over: the workers and the dispatcher end, the scan options are
+				// reverted, and a state left at ScanStarted would hold back updates and reloads.
+				IsScanInProgress = false;
+				IsThreadQueueFinished = true;
+				Engine.ScanOptions = prevOptions;
+				State = AvState.ScanFinished;
+				WriteState();
+				OnAvStateChanged();
 			}
 		}
 
@@ -1457,7 +1473,9 @@ namespace AvSrvEngine
 		public static List<FileStatusData> DeserializeValues(string path)
 		{
 			object values = null;
-			var formatter = new BinaryFormatter();
+			// The binder limits deserialization to the result types; any other type in the file
+			// throws a SerializationException.
+			var formatter = new BinaryFormatter { Binder = new FileStatusDataBinder() };
 
 			try
 			{

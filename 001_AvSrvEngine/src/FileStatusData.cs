@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -52,6 +53,34 @@ namespace AvSrvEngine
             {
                 return false;
             }
+        }
+    }
+
+    /// <summary>
+    /// Restricts deserialization of a list of results to the result types.
+    /// </summary>
+    sealed class FileStatusDataBinder : SerializationBinder
+    {
+        /// <summary>
+        /// Only the result, its array, its parts and their enums may appear besides the list itself.
+        /// </summary>
+        static readonly Type[] AllowedTypes =
+        {
+            typeof(FileStatusData), typeof(FileStatusData[]), typeof(FileDetails), typeof(MalwareInfo), typeof(ScanResult), typeof(CleanAction)
+        };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            // The list type name embeds the assembly-qualified element type, so only its prefix up
+            // to the comma is compared.
+            if (typeName.StartsWith("System.Collections.Generic.List`1[[" + typeof(FileStatusData).FullName + ",", StringComparison.Ordinal))
+                return typeof(List<FileStatusData>);
+
+            foreach (var type in AllowedTypes)
+                if (type.FullName == typeName)
+                    return type;
+
+            throw new SerializationException(typeName + ": type is not allowed in a list of results.");
         }
     }
 }

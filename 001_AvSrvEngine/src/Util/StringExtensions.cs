@@ -303,8 +303,9 @@ namespace AvSrvEngine.Util
 		public static string EscapeXml(this string xmlString)
 		{
 			var s = new StringBuilder(xmlString);
-			// Only quotes and angle brackets are replaced. Ampersands and apostrophes pass through
-			// as they are.
+			// Ampersands go first, so the entities added after them stay as they are. Apostrophes
+			// pass through as they are.
+			s.Replace("&", "&amp;");
 			s.Replace("\"", "&quot;");
 			s.Replace("<", "&lt;");
 			s.Replace(">", "&gt;");
@@ -329,8 +330,9 @@ namespace AvSrvEngine.Util
 
 		public static string EscapeMySql(this string str)
 		{
-			// Doubles single quotes only. Other characters are left as they are.
-			return str.Replace("'", "''"); //escape single quote by replacing 1 single quote with 2 single quotes
+			// Doubles backslashes, which MySQL reads as escapes, then single quotes. Other characters
+			// are left as they are.
+			return str.Replace("\\", "\\\\").Replace("'", "''"); //escape single quote by replacing 1 single quote with 2 single quotes
 		}
 
 		public static bool IsEmailValid(this string str)
@@ -357,9 +359,9 @@ namespace AvSrvEngine.Util
 			}
 			var result = new StringBuilder(path);
 			int index = path.LastIndexOf('\\');
-			// A last backslash at index 2 (as in "C:\file") leaves nothing to shorten, so the path
-			// is returned unchanged.
-			if (index == 2)
+			// A last backslash at index 2 (as in "C:\file"), or none, leaves nothing to shorten, so
+			// the path is returned unchanged.
+			if (index == 2 || index < 0)
 			{
 				return path;
 			}
@@ -423,8 +425,9 @@ namespace AvSrvEngine.Util
 				}
 
 				// For a multi-char wildcard at cN, tries every start position in the input for the
-				// next literal run. Example: "a*c" on "abc" pushes (1,1), then reaches (3,3).
-				for (var testOffset = cP; testOffset < input.Length; testOffset++)
+				// next literal run, the end of the input included, where the wildcard matches nothing.
+				// Example: "a*c" on "abc" pushes (1,1), then reaches (3,3).
+				for (var testOffset = cP; testOffset <= input.Length; testOffset++)
 				{
 					var pSearchOffset = testOffset;
 					var pPatternOffset = cN + 1;
