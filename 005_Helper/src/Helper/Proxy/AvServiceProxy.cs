@@ -109,7 +109,8 @@ namespace Helper.Proxy
 				if (PipeState == CommunicationState.Opened) { _pipeConnectTimer.Start(); return; }
 				if (PipeState == CommunicationState.Opening)
 				{
-					while (PipeState != CommunicationState.Opened)
+					// An open that fails leaves the channel Faulted or Closed: the next tick connects again.
+					while (PipeState == CommunicationState.Opening)
 					{
 						Thread.Sleep(1000);
 					}
@@ -443,6 +444,7 @@ namespace Helper.Proxy
 			catch (Exception e)
 			{
 				LogLine("Can't write the file with the list of items to quarantine. " + e.Message);
+				return;
 			}
 
 			try
@@ -471,6 +473,7 @@ namespace Helper.Proxy
 			catch (Exception e)
 			{
 				LogLine("Can't delete the item from quarantine. " + e.Message);
+				return;
 			}
 
 			try
