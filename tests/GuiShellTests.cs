@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AV;
 using AvRunner;
 using AvSrvEngine;
+using AvUpdate;
 using Helper;
+using Setup;
 using Xunit;
 
 namespace Tests
@@ -59,6 +63,22 @@ namespace Tests
                 Global.TrialExpired = false;
             }
             Assert.Equal(0, SingleFileScansSince(start));
+        }
+
+        [Fact]
+        public void AnUpdateThatFailsSaysSoInTheUpdateWindow()
+        {
+            var result = Global.UpdateResult;
+            using (var main = new BaseForm(new[] { "/minimize" }))
+            using (var pop = new PopUpdate(false, main))
+            {
+                var handle = pop.Handle;
+                var failed = new DefinitionFile(Installation.DatabasePath, "1.adb") { DownloadSuccess = false };
+                typeof(PopUpdate).GetMethod("OnUpdateFinished", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(pop, new object[] { new UpdateFinishedEventArgs(new List<DefinitionFile> { failed }) });
+                Assert.Equal("UNABLE TO CHECK", pop.Controls.Find("lbNoUpdate", true).Single().Text);
+            }
+            Global.UpdateResult = result;
         }
 
         private static int SingleFileScansSince(DateTime start)

@@ -96,6 +96,25 @@ namespace Tests
             apply();
             Assert.Equal("\"" + exe + "\" /min", value());
             Registry.CurrentUser.OpenSubKey(run, true).DeleteValue("ToolTest");
+
+            // A value kept in the MSConfig store comes back disabled, and stays enabled once enabled here.
+            const string store = @"SOFTWARE\Microsoft\Shared Tools\MSConfig\startupreg\MsTest";
+            using (var k = Registry.LocalMachine.CreateSubKey(store))
+            {
+                k.SetValue("key", run);
+                k.SetValue("hkey", "HKCU");
+                k.SetValue("item", "MsTest");
+                k.SetValue("command", "\"" + exe + "\"");
+            }
+            Func<GLItem> stored = () => list.Items.Cast<GLItem>().Single(i => ((StartupEntree)i.Tag).Description == "MsTest");
+            page.UpdateValues();
+            Assert.False(stored().IsChecked());
+            stored().SetChecked(true);
+            apply();
+            page.UpdateValues();
+            Assert.True(stored().IsChecked());
+            Registry.LocalMachine.DeleteSubKeyTree(store);
+            Registry.CurrentUser.OpenSubKey(run, true).DeleteValue("MsTest");
         }
     }
 }

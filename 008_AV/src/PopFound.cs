@@ -156,15 +156,15 @@ namespace AV
             _data.Action = action;
             progressBar.Visible = true;
 
-            Global.Proxy.CleanFile(_data);
-
-            tpButtons.Visible = false;
-
-            // The lock is released so the requested action can remove the file.
+            // The lock is released first, so the requested action can remove the file.
             if (_fileStream != null)
             {
                 _fileStream.Close();
             }
+
+            Global.Proxy.CleanFile(_data);
+
+            tpButtons.Visible = false;
 
             Task.Factory.StartNew(new Action(() =>
             {

@@ -103,6 +103,7 @@ namespace AV
             if (args.IsAlreadyUpToDate || args.IsError)
             {
                 lbNoUpdate.Visible = true;
+                if (args.IsError) lbNoUpdate.Text = Strings.UNABLE_TO_CHECK;
 
                 pbDefs.Visible = false;
 

@@ -219,14 +219,12 @@ namespace AV
                             item = Convert.ToString(k.GetValue("item"));
                             value = ":" + Convert.ToString(k.GetValue("command"));
                         }
-                        // A value is written only when its target key is absent. If the key
-                        // exists, the stored item is left out.
-                        if (!KeyExists(hive, key))
+                        // A value is written only when its Run key does not hold it yet, so an
+                        // entry enabled again here stays enabled.
+                        using (RegistryKey storedKey = CreateRegKey(hive, key))
                         {
-                            using (RegistryKey storedKey = CreateRegKey(hive, key))
-                            {
+                            if (storedKey.GetValue(item) == null)
                                 storedKey.SetValue(item, value);
-                            }
                         }
                     }
                 }
