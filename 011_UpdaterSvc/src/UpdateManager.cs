@@ -152,6 +152,10 @@ namespace UpdaterSvc
 			catch(Exception exp)
 			{
 				_log.Write("Error during update", exp.ToString());
+				// As OnUpdateFinished does: the engine is unlocked and the next run is scheduled.
+				AvServiceEng.Unlock();
+				if (_timer.Interval != NoTimerInterval)
+					_timer.Start();
 			}
 		}
 
@@ -207,7 +211,8 @@ namespace UpdaterSvc
 			// The engine lock is released before the timer restarts, so the next run can acquire
 			// it.
 			AvServiceEng.Unlock();
-			_timer.Start();
+			if (_timer.Interval != NoTimerInterval)
+				_timer.Start();
 
 			if(e.IsUpdated)
 			{
